@@ -1,0 +1,972 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO;
+using System.Management;
+using System.Text.RegularExpressions;
+using System.Text;
+using System.Threading;
+
+
+namespace WindowsFormsApplication1
+{
+	public partial class frmMAIN : System.Windows.Forms.Form
+	{
+        /// <summary>
+        /// Reads the setup file at fln into the form fields and refreshes the settings display. It
+        /// returns the file name from line one on success, or an empty string on a wrong format, a
+        /// wrong version or a read error.
+        /// </summary>
+        public string LoadPref(string fln)
+		{
+            string sLoadDir = "lang\\mldFile.ini";
+            StringBuilder sKotonaru = new StringBuilder(1024);
+			StringBuilder sSuport = new StringBuilder(1024);
+
+			object[] First_Line = new object[4]; // １行目データ
+			string Buf;
+			string FileNames;
+			string returnValue = "";
+            var dd1 = Encoding.GetEncoding(932); // エンコード設定
+
+			// The reader is opened before the try, so a missing or unreadable file throws out of
+			// LoadPref instead of reaching the message box below. The reader uses the default
+			// UTF-8 decoding, not the code page 932 object created above.
+			StreamReader SR = new StreamReader(fln);
+			try
+			{
+				// GetAttributes throws for a missing path, and the catch then shows the "hason"
+				// message.
+				FileAttributes dd = File.GetAttributes(fln);
+				FileNames = "";
+                PosX = 1000; // 点灯・消灯の場所
+				PosY = 1000;
+				// This check is reached only after the reader has already opened the path, so an
+				// empty name cannot get here.
+				if (fln != "")
+				{
+					Buf = SR.ReadLine();
+					// Only field 0 of each line is used below. Field 1 of the first line is the
+					// returned file name, and field 2 must begin with the six characters "XM TBM".
+					object[] tempRefParam = Buf.Split(',');
+					First_Line = tempRefParam;
+					FileNames = (string)First_Line[1]; // XM TBMファイル名
+					// カレントの対象がXM-TBMファイルかチェック
+					if (VBStrings.Mid((string)First_Line[2], 1, 6) != "XM TBM")
+					{
+						GetPrivateProfileString("lang", "kotonarukeisiki", "null", sKotonaru, Convert.ToUInt32(sKotonaru.Capacity), sLoadDir);
+						GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
+						MessageBox.Show(Convert.ToString(sKotonaru).Replace(@"\r\n", "\r\n"), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						SR.Close();
+						return returnValue;
+					}
+					// The second line is read and dropped, so the numeric fields start on line
+					// three. Their order below fixes the file layout, and moving any read shifts
+					// every later field.
+					Buf = SR.ReadLine(); // ２行目飛ばす
+					
+                    Buf = SR.ReadLine();
+					object[] tempRefParam2 = Buf.Split(',');
+					First_Line = tempRefParam2;
+					// A missing line makes Buf null and a non-numeric field makes int.Parse throw.
+					// Either one goes to the outer catch, which leaves earlier fields already
+					// assigned.
+					BCDataLength = int.Parse((string)First_Line[0]); // ①バックチェック長
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam3 = Buf.Split(',');
+					First_Line = tempRefParam3;
+					SendDataLength = int.Parse((string)First_Line[0]); // ②モードチェンジ送信バイト数
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam4 = Buf.Split(',');
+					First_Line = tempRefParam4;
+					RcvDataLength = int.Parse((string)First_Line[0]); // ③モードチェンジ受信バイト数
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam5 = Buf.Split(',');
+					First_Line = tempRefParam5;
+					EndADDVr = int.Parse((string)First_Line[0]); // ④終端ID
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam6 = Buf.Split(',');
+					First_Line = tempRefParam6;
+					ToltypeVr = int.Parse((string)First_Line[0]); // ⑤LH-BB種類指定
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam7 = Buf.Split(',');
+					First_Line = tempRefParam7;
+					LineEstVr = int.Parse((string)First_Line[0]); // ⑥回線接続台数
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam8 = Buf.Split(',');
+					First_Line = tempRefParam8;
+					SlaveErrRetry = int.Parse((string)First_Line[0]); // ⑦処理間隔通信断リトライ回数（回）
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam9 = Buf.Split(',');
+					First_Line = tempRefParam9;
+					SlaveErrTime = int.Parse((string)First_Line[0]); // ⑧処理間隔通信断リトライ時間（ｍｓ）
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam10 = Buf.Split(',');
+					First_Line = tempRefParam10;
+					TolRes = int.Parse((string)First_Line[0]); // ⑨リセットの扱い
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam11 = Buf.Split(',');
+					First_Line = tempRefParam11;
+					ErrBCDataClr = int.Parse((string)First_Line[0]); // ⑩LH-BBオフライン時の表示
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam12 = Buf.Split(',');
+					First_Line = tempRefParam12;
+					ErrSendDataClr = int.Parse((string)First_Line[0]); // ⑪轄データ以外
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam13 = Buf.Split(',');
+					First_Line = tempRefParam13;
+					ErrRcvDataClr = int.Parse((string)First_Line[0]); // ⑫物理データ異常
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam14 = Buf.Split(',');
+					First_Line = tempRefParam14;
+					EthProtSel = int.Parse((string)First_Line[0]); // ⑬通信プロトコルの選択
+
+                    // XMSoftVCheck runs after the protocol selection is read, so the check can
+                    // depend on EthProtSel. A false result returns an empty name, and every field
+                    // read so far stays overwritten.
+                    if (XMSoftVCheck() == false)
+					{ // XMソフトのバージョン確認
+						return returnValue;
+					}
+
+					Buf = SR.ReadLine();
+					object[] tempRefParam15 = Buf.Split(',');
+					First_Line = tempRefParam15;
+					EthTxItv = int.Parse((string)First_Line[0]); // ⑭送信間隔
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam16 = Buf.Split(',');
+					First_Line = tempRefParam16;
+					EthTmout = int.Parse((string)First_Line[0]); // ⑮応答待ち時間
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam17 = Buf.Split(',');
+					First_Line = tempRefParam17;
+					PLCdv1[0] = int.Parse((string)First_Line[0]); // ⑯Dataᴥ上位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam18 = Buf.Split(',');
+					First_Line = tempRefParam18;
+					PLCdv1[1] = int.Parse((string)First_Line[0]); // ⑯Dataᴥ下位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam19 = Buf.Split(',');
+					First_Line = tempRefParam19;
+					PLCdv2[0] = int.Parse((string)First_Line[0]); // ⑰Dataᴤ上位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam20 = Buf.Split(',');
+					First_Line = tempRefParam20;
+					PLCdv2[1] = int.Parse((string)First_Line[0]); // ⑰Dataᴤ下位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam21 = Buf.Split(',');
+					First_Line = tempRefParam21;
+					PLCdv3[0] = int.Parse((string)First_Line[0]); // ⑱Dataᴦ上位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam22 = Buf.Split(',');
+					First_Line = tempRefParam22;
+					PLCdv3[1] = int.Parse((string)First_Line[0]); // ⑱Dataᴦ下位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam23 = Buf.Split(',');
+					First_Line = tempRefParam23;
+					PLCdv4[0] = int.Parse((string)First_Line[0]); // ⑲Dataᴧ上位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam24 = Buf.Split(',');
+					First_Line = tempRefParam24;
+					PLCdv4[1] = int.Parse((string)First_Line[0]); // ⑲Dataᴧ下位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam25 = Buf.Split(',');
+					First_Line = tempRefParam25;
+					PLCdv5[0] = int.Parse((string)First_Line[0]); // ⑳Dataᴨ上位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam26 = Buf.Split(',');
+					First_Line = tempRefParam26;
+					PLCdv5[1] = int.Parse((string)First_Line[0]); // ⑳Dataᴨ下位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam27 = Buf.Split(',');
+					First_Line = tempRefParam27;
+					PLCdv6[0] = int.Parse((string)First_Line[0]); // ㉑Dataᴩ上位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam28 = Buf.Split(',');
+					First_Line = tempRefParam28;
+					PLCdv6[1] = int.Parse((string)First_Line[0]); // ㉑Dataᴩ下位
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam29 = Buf.Split(',');
+					First_Line = tempRefParam29;
+					PLCCOmArFl = int.Parse((string)First_Line[0]); // ㉒機器構成モデル
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam30 = Buf.Split(',');
+					First_Line = tempRefParam30;
+					EthIPadd[0] = int.Parse((string)First_Line[0]); // ㉓TolのIP1
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam31 = Buf.Split(',');
+					First_Line = tempRefParam31;
+					EthIPadd[1] = int.Parse((string)First_Line[0]); // ㉓TolのIP2
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam32 = Buf.Split(',');
+					First_Line = tempRefParam32;
+					EthSbNtMsk[0] = int.Parse((string)First_Line[0]); // ㉔サブネットマスク1
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam33 = Buf.Split(',');
+					First_Line = tempRefParam33;
+					EthSbNtMsk[1] = int.Parse((string)First_Line[0]); // ㉔サブネットマスク2
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam34 = Buf.Split(',');
+					First_Line = tempRefParam34;
+					EthIPport = int.Parse((string)First_Line[0]); // ㉕TolのIP PORT
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam35 = Buf.Split(',');
+					First_Line = tempRefParam35;
+					EthIPaddPLC[0] = int.Parse((string)First_Line[0]); // ㉕相手機器のIP1
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam36 = Buf.Split(',');
+					First_Line = tempRefParam36;
+					EthIPaddPLC[1] = int.Parse((string)First_Line[0]); // ㉕相手機器のIP2
+
+                    Buf = SR.ReadLine();
+					object[] tempRefParam37 = Buf.Split(',');
+					First_Line = tempRefParam37;
+					EthIPportPLC = int.Parse((string)First_Line[0]); // ㉖相手機器のIP PORT
+					
+					Buf = SR.ReadLine();
+					object[] tempRefParam38 = Buf.Split(',');
+					First_Line = tempRefParam38;
+					RetryNMBCo = int.Parse((string)First_Line[0]); // ㉗リトライ回数
+
+                    // Files of the older layout end after the retry count. A null ReadLine here
+                    // throws inside this inner try and is swallowed, and NodeNMB, PC10md and PrgNo
+                    // keep their previous values.
+                    try // 古いバージョンは含まれない
+					{
+						Buf = SR.ReadLine();
+						object[] tempRefParam39 = Buf.Split(',');
+						First_Line = tempRefParam39;
+						NodeNMB = int.Parse((string)First_Line[0]); // 局番号
+
+                        Buf = SR.ReadLine();
+						object[] tempRefParam40 = Buf.Split(',');
+						First_Line = tempRefParam40;
+						PC10md = int.Parse((string)First_Line[0]); // 弘Aモード
+
+                        Buf = SR.ReadLine();
+						object[] tempRefParam41 = Buf.Split(',');
+						First_Line = tempRefParam41;
+						PrgNo = int.Parse((string)First_Line[0]); // 轄プログラム番号
+					}
+					catch
+					{
+						//何もしない
+					}
+
+                    // Each stored address value packs two octets, low byte first: a value of
+                    // 0x01C0 gives octets 192 and 1, so EthIPadd[0] and EthIPadd[1] together give
+                    // the four dotted parts shown by ToLPalDSP.
+                    IpAddSbAr[0] = EthIPadd[0] & IPADDMAX;// 自機IP　幻
+                    IpAddSbAr[1] = (EthIPadd[0] / 0x100) & IPADDMAX;
+					IpAddSbAr[2] = EthIPadd[1] & IPADDMAX;
+					IpAddSbAr[3] = (EthIPadd[1] / 0x100) & IPADDMAX;
+
+                    // The subnet mask uses the same two-octet packing as the own address, low byte
+                    // first in each value.
+                    SbNtMskSbAr[0] = EthSbNtMsk[0] & IPADDMAX;// サブネットマスク　幻
+					SbNtMskSbAr[1] = (EthSbNtMsk[0] / 0x100) & IPADDMAX;
+					SbNtMskSbAr[2] = EthSbNtMsk[1] & IPADDMAX;
+					SbNtMskSbAr[3] = (EthSbNtMsk[1] / 0x100) & IPADDMAX;
+
+                    // The partner device address uses the same low-byte-first packing, so the
+                    // partner address is split the same way as the own address.
+                    IpAddSbArPLC[0] = EthIPaddPLC[0] & IPADDMAX;// 相手機器IP　幻
+					IpAddSbArPLC[1] = (EthIPaddPLC[0] / 0x100) & IPADDMAX;
+					IpAddSbArPLC[2] = EthIPaddPLC[1] & IPADDMAX;
+					IpAddSbArPLC[3] = (EthIPaddPLC[1] / 0x100) & IPADDMAX;
+					// The file name is assigned as the return value only after every field has
+					// parsed, so the caller never sees a name for a half-read file.
+					returnValue = FileNames; // Iiタイトル表示必ず最後に判定（判定が帰ってくる前に表示させない）
+                    // ToLPalDSP reads IpAddSbAr, SbNtMskSbAr and IpAddSbArPLC, so it has to run
+                    // after the split above.
+                    ToLPalDSP();
+
+                }
+				else
+				{
+					returnValue = "";
+					GetPrivateProfileString("lang", "kotonarukeisiki", "null", sKotonaru, Convert.ToUInt32(sKotonaru.Capacity), sLoadDir);
+					GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
+					MessageBox.Show(Convert.ToString(sKotonaru).Replace(@"\r\n", "\r\n"), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
+			}
+			catch
+			{
+				GetPrivateProfileString("lang", "hason", "null", sKotonaru, Convert.ToUInt32(sKotonaru.Capacity), sLoadDir);
+				// The capacity passed here is that of sKotonaru. Both buffers hold 1024
+				// characters, so the size is the same.
+				GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sKotonaru.Capacity), sLoadDir);
+				MessageBox.Show(Convert.ToString(sKotonaru), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			} finally {
+				SR.Close();
+			}
+			return returnValue;
+		}
+
+
+		/// <summary>
+		/// Writes the selected port number followed by the "suportcom" text from the language file.
+		/// The StreamWriter truncates fln as soon as it opens, before the read-only check below
+		/// runs.
+		/// </summary>
+		public void SaveCom(string fln)
+        {
+            string sLoadDir = "lang\\mldFile.ini";
+            StringBuilder sSiteigaku = new StringBuilder(1024);
+            StringBuilder sSuport = new StringBuilder(1024);
+            DateTime MyDateTime = DateTime.Now;
+           
+            var dd1 = Encoding.GetEncoding(932); // エンコード設定
+
+            StreamWriter SW = new StreamWriter(fln, false, dd1); // 書き込み専用ファイルオープン
+
+            try
+			{
+				FileAttributes d = File.GetAttributes(fln);
+				if (fln != "")
+				{
+					// Directory.Exists is false for a file path, so the read-only message is shown
+					// only when fln names a directory. In practice the port line is written
+					// directly.
+					if (Directory.Exists(fln))
+					{
+						if (File.Exists(fln))
+						{
+							if ((d & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+							{
+								GetPrivateProfileString("lang", "yomitori", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
+								GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
+								MessageBox.Show(Convert.ToString(sSiteigaku).Replace(@"\r\n", "\r\n"), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+								SW.Close();
+								//  終了
+								return;
+							}
+						}
+					}
+					GetPrivateProfileString("lang", "suportcom", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
+					SW.Write(ComPortNum + Convert.ToString(sSiteigaku)); // PORT No
+				}
+			}
+			catch
+			{
+				GetPrivateProfileString("lang", "siteidir", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
+				GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
+				MessageBox.Show(Convert.ToString(sSiteigaku), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+			SW.Close();
+		}
+
+		/// <summary>
+		/// Reads the port number from the first field of the first line of fln. Any failure ends at
+		/// the "siteidir" message and leaves ComPortNum unchanged.
+		/// </summary>
+		public void LoadCom(string fln)
+        {
+            string sLoadDir = "lang\\mldFile.ini";
+            StringBuilder sSiteigaku = new StringBuilder(1024);
+            StringBuilder sSuport = new StringBuilder(1024);
+            object[] First_Line = new object[4];
+            string Buf;
+
+            var dd1 = Encoding.GetEncoding(932); // エンコード設定
+
+            // As in LoadPref, a missing file throws from this constructor before the try, so the
+            // message below is not shown in that case.
+            StreamReader SR = new StreamReader(fln);
+			
+            try
+			{
+				FileAttributes d = File.GetAttributes(fln);
+				if (fln != "")
+				{ // 選択されていたら
+					Buf = SR.ReadLine();
+					object[] tempRefParam = Buf.Split(',');
+					First_Line = tempRefParam;
+					ComPortNum = int.Parse((string)First_Line[0]); //  PORT No
+					SR.Close();
+					return;
+				}
+			}
+			catch
+			{
+			}
+			GetPrivateProfileString("lang", "siteidir", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
+			GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
+			MessageBox.Show(Convert.ToString(sSiteigaku), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			SR.Close();
+		}
+
+
+		/// <summary>
+		/// The read timer starts before the port file is loaded and checked, so
+		/// tmrRdtimer_TimersTimer can fire while ComPortNum still holds its earlier value.
+		/// </summary>
+		public void InitialMain()
+        {// 初期設定
+
+            tmrRcvTimeout.Interval = 200;
+			tmrRdtimer.Elapsed += tmrRdtimer_TimersTimer;
+			tmrRdtimer.Interval = 100;
+			tmrRdtimer.Start();
+			LoadCom(AppDataDir + ComFile);
+			// ComPtErF is set to 1 when the saved port is not among the present devices. Otherwise
+			// the connection is opened.
+			if (ComChk() == 0)
+			{
+				ComPtErF = 1;
+			}
+			else
+			{
+				ComPtErF = 0;
+				ComConn();
+			}
+
+		}
+
+
+		/// <summary>
+		/// Returns true when another process already holds the named mutex "frmMAIN". The mutex is
+		/// closed before return, so it does not keep later starts from passing this check.
+		/// </summary>
+		public bool PrevInstance()
+        {// 前にインスタンスがあるかチェックする硫－ゴリテム
+          
+		  System.Threading.Mutex appSync = new System.Threading.Mutex(false, "frmMAIN");
+
+		  bool returnValue;
+			if (!appSync.WaitOne(0, false))
+			{
+				returnValue = true; // 存在
+			}
+			else
+			{
+				returnValue = false; // 存在しない
+			}
+			System.GC.KeepAlive(appSync); // 参照を保持します
+			appSync.Close();
+			return returnValue;
+		}
+
+
+		/// <summary>
+		/// Returns 1 when ComPortNum matches a present COM device, or when a port is already in
+		/// use. On 0 the overlay is reset with ComOVLini(0). Both paths build DlgPtext for the port
+		/// dialog.
+		/// </summary>
+		private int ComChk()
+        {
+			string cnTmp;
+			int returnValue;
+
+			if (Com1chk() == false && UaTRXFlg == 0)
+			{ // TOLが使用しているポートでない&&ポートが開かれていない時
+				DlgPtext = "";
+				returnValue = 0;
+                string[] s = GetDevNames(); // DEVICEマネージャにある全ポート名を取得
+
+                if ((s != null))
+                {
+                    foreach (string console in s) // ポート名からポート番後を抜き出す
+                    {
+                        // The number is taken from the last three characters of the name. For
+                        // "(COM3)", "M3)" gives "3", and for "(COM12)", "12)" gives "12". A
+                        // three-digit port gives "23)" style text, and int.Parse then throws.
+                        cnTmp = VBStrings.Right(console, 3);
+
+                        if (VBStrings.Left(cnTmp, 1) == "M")
+                        {
+                            cnTmp = VBStrings.Mid(cnTmp, 2, 1);
+                        }
+                        else 
+                        {
+                            cnTmp = VBStrings.Left(cnTmp, 2); // ポート番号を再抽出する
+                        }
+                        // Every device name is added to the list, matching or not.
+                        DlgPtext = DlgPtext + console + "\r\n\r\n";
+                        if (ComPortNum == int.Parse(cnTmp))
+                        {
+                            returnValue = 1; // DLGの中にあるポート番号のどれかと一致したら対象ポートあり
+                        }
+                    }
+                }
+            }
+			else
+			{
+				returnValue = 1; // ポートエラー判定のため、TOLが使用最中のポートも対象ポートあり
+				string iniDir = "lang\\frmMain.ini";
+                StringBuilder iniTxt = new StringBuilder(1024);
+                StringBuilder iniTxt2 = new StringBuilder(1024);
+                GetPrivateProfileString("lang", "genzai", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+				GetPrivateProfileString("lang", "setuzokutyu", "null", iniTxt2, Convert.ToUInt32(iniTxt2.Capacity), iniDir);
+				// A trailing "*\r\n" marks text that has already been added, so repeated calls do
+				// not add the in-use note twice.
+				if (VBStrings.Right(DlgPtext, 3) != "*\r\n")
+				{
+					DlgPtext = "\r\n" + DlgPtext + Convert.ToString(iniTxt) + ComPortNum + Convert.ToString(iniTxt2).Replace(@"\r\n", "\r\n");
+				}
+			}
+			if (returnValue == 0)
+			{
+				ComOVLini(0);
+				return 0;
+			}
+			else
+			{
+				return 1;
+			}
+        }
+
+        /// <summary>
+        /// Lists the Win32_PnPEntity names that contain COM1 to COM999. It returns null, not an
+        /// empty array, when none are found.
+        /// </summary>
+        public static string[] GetDevNames() // Dllで感知したポート名を配列化格納
+        {
+            ArrayList devList = new ArrayList();
+
+            Regex exp = new Regex("(COM[1-9][0-9]?[0-9]?)");
+
+            ManagementClass ManagementClassObj = new ManagementClass("Win32_PnPEntity");
+            ManagementObjectCollection collection = ManagementClassObj.GetInstances();
+
+            foreach (ManagementObject moDev in collection)
+            {
+                object objDevName = moDev.GetPropertyValue("Name");
+                if (objDevName == null)
+                    continue;
+
+                string strDevName = objDevName.ToString();
+                if (exp.IsMatch(strDevName))
+                {
+                    devList.Add(strDevName);
+                }
+            }
+            //配列に変換
+            if (devList.Count > 0)
+            {
+                string[] arrstr = new string[devList.Count];
+                int i = 0;
+                foreach (object str in devList)
+                {
+                    arrstr[i++] = str.ToString();
+                }
+                return arrstr;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Fills the settings labels from the loaded fields. The read timer is stopped while the
+        /// labels change and restarted at the end.
+        /// </summary>
+        public void ToLPalDSP()
+		{// 抽象速度使用アイコン　表示
+			string iniDir = "lang\\frmMain.ini";
+            StringBuilder iniTxt = new StringBuilder(1024);
+            tmrRdtimer.Stop();
+			switch (ToltypeVr)
+			{ // LHBB種類指定
+				case 0:
+					GetPrivateProfileString("lang", "yonbunnoiti", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+					Label4.Text = Convert.ToString(iniTxt); // 1/4
+					break;
+				case 1:
+					GetPrivateProfileString("lang", "nibunnoiti", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+					Label4.Text = Convert.ToString(iniTxt); // 1/2
+					break;
+				case 2:
+					GetPrivateProfileString("lang", "hyouzyun", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+					Label4.Text = Convert.ToString(iniTxt); // 標準速度
+					break;
+				default:
+					GetPrivateProfileString("lang", "baisoku", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+					Label4.Text = Convert.ToString(iniTxt); // 倍速度
+					break;
+			}
+
+			if (TolRes == 0)
+			{ // リセットの扱い
+				GetPrivateProfileString("lang", "zyouzi", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+				TolDrvlbl.Text = Convert.ToString(iniTxt); // リセット未掃出
+			}
+			else
+			{
+				GetPrivateProfileString("lang", "systemreg", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+				TolDrvlbl.Text = Convert.ToString(iniTxt); // システムリセット
+			}
+
+			if (ErrBCDataClr == 0)
+			{ // 異常時データのクリア
+				GetPrivateProfileString("lang", "kuria", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+				ErrClrlbl.Text = Convert.ToString(iniTxt); // するー無
+			}
+			else
+			{
+				GetPrivateProfileString("lang", "iounit", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+				ErrClrlbl.Text = Convert.ToString(iniTxt); // IiOユニットを除く
+			}
+			lblGrID.Text = EndADDVr.ToString();
+			lblLineEst.Text = LineEstVr.ToString();
+			SlaveErrRet.Text = SlaveErrRetry.ToString(); // リトライ回数
+            SlaveErrTimelbl.Text = SlaveErrTime.ToString(); // リトライ時間
+            lblTxINTV.Text = EthTxItv.ToString(); // 送信間隔
+			LblIPaddTol.Text = IpAddSbAr[0].ToString() + "." + IpAddSbAr[1].ToString() + "." + IpAddSbAr[2].ToString() + "." + IpAddSbAr[3].ToString(); // 自機IP
+			LblSbNtMsk.Text = SbNtMskSbAr[0].ToString() + "." + SbNtMskSbAr[1].ToString() + "." + SbNtMskSbAr[2].ToString() + "." + SbNtMskSbAr[3].ToString(); // サブネットマスク
+			LblIPaddPLC.Text = IpAddSbArPLC[0].ToString() + "." + IpAddSbArPLC[1].ToString() + "." + IpAddSbArPLC[2].ToString() + "." + IpAddSbArPLC[3].ToString(); // 相手機器IP
+			LblIPportTol.Text = EthIPport.ToString(); // 先っぽPORT
+			LblIPportPLC.Text = EthIPportPLC.ToString(); // 相手機器PORT
+			switch (EthProtSel)
+			{ // ①通信機器メーカ
+				case 2:
+					GetPrivateProfileString("lang", "plcjtekt", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+					EthPROTlbl.Text = Convert.ToString(iniTxt); // トヨタ
+					// EthTmout is shown in seconds: 0.01 per unit for these vendors, so 150 shows
+					// as 1.5, and 0.25 per unit for protocol 0, so 150 shows as 37.5.
+					LblTMout.Text = (EthTmout * 0.01).ToString(); // 応答待ち時間
+					break;
+				case 0:
+					GetPrivateProfileString("lang", "plcmitu", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+					EthPROTlbl.Text = Convert.ToString(iniTxt); // 三ⅴ
+					LblTMout.Text = (EthTmout * 0.25).ToString(); // 応答待ち時間
+					break;
+				// Any EthProtSel other than 0 or 2 is shown as this vendor.
+				default:
+					GetPrivateProfileString("lang", "plcomron", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+					EthPROTlbl.Text = Convert.ToString(iniTxt); // オムロン
+					LblTMout.Text = (EthTmout * 0.01).ToString(); // 応答待ち時間
+					break;
+			}
+
+			if ((ToLnPalChgFl & 1) != 0)
+			{ // 流れていたら
+				if (Command1.Visible == false)
+				{
+					Command1.Visible = true;
+				}
+				Command1.BackColor = ColorTranslator.FromOle(0x3296FA); // Dz
+			}
+			if ((ToLnPalChgFl & 2) != 0)
+			{ // 流れていたら
+				if (FileWBtn.Visible != TolFlcansBtn.Visible)
+				{
+					TolFlcansBtn.Visible = FileWBtn.Visible;
+				}
+				FileWBtn.BackColor = ColorTranslator.FromOle(0x3296FA); // Dz
+			}
+			// This runs after the bit-2 sync above, so the cancel button always ends up hidden.
+			TolFlcansBtn.Visible = false;
+			tmrRdtimer.Start();
+
+		}
+
+		/// <summary>
+		/// Rebuilds the bit grid layout only when SlbDataCHg is set. Rows are laid out in order:
+		/// back-check, then send, then receive. Each row is 0x11 pixels high from a base of 0x64.
+		/// </summary>
+		public void SlbDataCgr()
+        {
+            int ByNTMp = 0; // データネット位置
+            int BySendTMp = 0; // 送信データ開始位置
+			int i, j, k, l, B导Tmp;
+			// 文言
+			string iniDir = "lang\\frmMain.ini";
+            StringBuilder Mottene = new StringBuilder(1024);
+
+            if (SlbDataCHg != 0)
+			{
+				SlbDataCHg = 0; // フラグクリア
+
+				// Ｉ／Ｆｃクリア
+				for (l = ByNTMp; l <= 27; l++)
+				{
+					try
+					{
+						LBLdtAr[l].BackColor = Color.FromArgb(0xD2, 0xD2, 0xD2);
+					}
+					catch
+					{
+					}
+					LBLdtAr[l].Text = "";
+					for (k = 0; k <= 3; k++)
+					{
+						for (i = 0; i <= 7; i++)
+						{
+							try
+							{
+								IObitDot[k, l, i].BackColor = Color.FromArgb(0xD2, 0xD2, 0xD2);
+							}
+							catch
+							{
+							}
+							IObitDot[k, l, i].Text = "";
+						}
+					}
+				}
+
+				if (SendDataLength == 0 || RcvDataLength == 0)
+				{
+					// ＴＸ・ＲＸの文字非表示
+					LBLBRstr.Visible = false;
+					LBLTXstr.Visible = false;
+					LBLRXstr.Visible = false;
+					TXCptLBL.Visible = false;
+					RXCptLBL.Visible = false;
+					EnCptLBL.Visible = false;
+					showLEDdata();
+				}
+				else
+				{ // モードチェンジ送受信点数は取得してた時
+					TXCptLBL.Visible = true;
+					RXCptLBL.Visible = true;
+					EnCptLBL.Visible = true;
+					// データを表示する場合
+					if (BCDataLength != 0)
+					{ // BCデータ確認
+						B导Tmp = BCDataLength / 2;
+						LBLBRstr.Visible = true;
+						// The marker is centred on the block. For BCDataLength 4 the y value is
+						// 0x5C + 0x11 * 2 = 126, and for an odd length of 3 it is 0x64 + 0x11 =
+						// 117.
+						if ((BCDataLength & 0x1) == 0 && B导Tmp != 0)
+						{
+							LBLBRstr.Location = new Point(818, 0x5C + 0x11 * B导Tmp); // ＴＸ位置計算
+						}
+						else
+						{
+							LBLBRstr.Location = new Point(818, 0x64 + 0x11 * B导Tmp); // ＴＸ位置計算
+						}
+                        for (l = 0; l < BCDataLength; l++)
+						{
+							LBLdtAr[l].BackColor = Color.Yellow; // バックチェック　送受
+							for (k = 0; k <= 3; k++)
+							{
+								for (i = 0; i <= 7; i++)
+								{
+									GetPrivateProfileString("lang", "siromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+									IObitDot[k, l, i].BackColor = Color.Yellow;
+									IObitDot[k, l, i].Text = Convert.ToString(Mottene);
+								}
+							}
+						}
+						ByNTMp = BCDataLength;
+					}
+					else
+					{
+						LBLBRstr.Visible = false;
+					}
+
+					BySendTMp = ByNTMp + SendDataLength;
+
+					// ＴＸ色付と文言●位置
+					B导Tmp = SendDataLength / 2;
+					LBLTXstr.Visible = true;
+
+					// ＴＸの文字の位置
+					j = 0x64 + 0x11 * ByNTMp;
+					TXCptLBL.Location = new Point(818, j);
+
+					// ＴＸの●の位置
+					if ((SendDataLength & 0x1) == 0 && B导Tmp != 0)
+					{
+						LBLTXstr.Location = new Point(818, j - 8 + 0x11 * B导Tmp);
+					}
+					else
+					{
+						LBLTXstr.Location = new Point(818, j + 0x11 * B导Tmp);
+					}
+
+					for (l = ByNTMp; l < BySendTMp; l++)
+					{
+						LBLdtAr[l].BackColor = Color.Cyan; // 送信データ
+						for (k = 0; k <= 3; k++)
+						{
+							for (i = 0; i <= 7; i++)
+							{
+								GetPrivateProfileString("lang", "siromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+								IObitDot[k, l, i].BackColor = Color.Cyan;
+								IObitDot[k, l, i].Text = Convert.ToString(Mottene);
+							}
+						}
+					}
+					// ByNTMp becomes BC + Rcv here and then BC + Rcv + Send below. This gives the
+					// end of the receive rows, since the receive block starts at BySendTMp = BC +
+					// Send.
+					ByNTMp += RcvDataLength;
+					// ＲＸ色付と文言●位置
+					if (BySendTMp != 0)
+					{
+						B导Tmp = RcvDataLength / 2;
+						LBLRXstr.Visible = true;
+
+						j = 0x64 + 0x11 * BySendTMp;
+
+						// ＲＸの文字の位置
+						RXCptLBL.Location = new Point(818, j);
+
+						// ＲＸの●の位置
+						if ((RcvDataLength & 0x1) == 0 && B导Tmp != 0)
+						{
+							LBLRXstr.Location = new Point(818, j - 8 + 0x11 * B导Tmp);
+						}
+						else
+						{
+							LBLRXstr.Location = new Point(818, j + 0x11 * B导Tmp);
+						}
+					}
+					else
+					{
+						// This branch is reached only when BCDataLength and SendDataLength are
+						// both 0. It cannot happen here, because SendDataLength was checked as
+						// nonzero above.
+						LBLdtAr[BySendTMp].Text = "";
+					}
+
+					ByNTMp += SendDataLength;
+					// 轄の文字の位置変更
+					EnCptLBL.Location = new Point(818, 0x64 + 0x11 * ByNTMp);
+
+					for (l = BySendTMp; l < ByNTMp; l++)
+					{
+						LBLdtAr[l].BackColor = Color.Pink; // 受信データ
+						for (k = 0; k <= 3; k++)
+						{
+							for (i = 0; i <= 7; i++)
+							{
+								GetPrivateProfileString("lang", "siromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+								IObitDot[k, l, i].BackColor = Color.Pink;
+								IObitDot[k, l, i].Text = Convert.ToString(Mottene);
+							}
+						}
+					}
+	
+					showLEDdata();
+				}
+			}
+		}
+
+        /// <summary>
+        /// Draws each of 4 units' bits as filled or hollow marks, LSB in column 0. Units whose
+        /// number, k + ToLnDSPno, is past EndADDVr are always hollow.
+        /// </summary>
+        public void IoLEDbitDSP()
+        {
+
+            // 文言
+            string iniDir = "lang\\frmMain.ini";
+            StringBuilder Mottene = new StringBuilder(1024);
+
+            UnitSTdsp();
+			lblGrID.Text = EndADDVr.ToString();
+			for (int k = 0; k < 4; k++)
+			{
+				int i, j, Bp, BUf;
+				// ★送信データ
+				int BySendTMp = (k + (ToLnDSPno - 1)) * SendDataLength; // 送信データ開始位置
+				for (i = 0; i < BCDataLength; i++)
+				{
+					// Back-check bits come from the start of ToLDtTxBf and are the same for every
+					// unit.
+					BUf = ToLDtTxBf[i];//  送信信号表示
+					Bp = 1;
+					for (j = 0; j <= 7; j++)
+					{
+						if ((BUf & Bp) != 0 && (k + ToLnDSPno <= EndADDVr))
+						{
+							
+							GetPrivateProfileString("lang", "kuromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+                            IObitDot[k, i - 0, j].Text = Convert.ToString(Mottene);
+                        }
+						else
+						{
+							GetPrivateProfileString("lang", "siromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+							IObitDot[k, i - 0, j].Text = Convert.ToString(Mottene); // ●
+						}
+						Bp = Bp << 1;
+					}
+				}
+				int oldByte = BySendTMp + BCDataLength;
+                for (i = 0; i < SendDataLength; i++)
+				{
+					BUf = ToLDtTxBf[oldByte + i]; // 送信信号表示
+					Bp = 1;
+					for (j = 0; j <= 7; j++)
+					{
+						if ((BUf & Bp) != 0 && (k + ToLnDSPno <= EndADDVr))
+						{
+							
+							GetPrivateProfileString("lang", "kuromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+                            IObitDot[k, (i + BCDataLength), j].Text = Convert.ToString(Mottene);
+						}
+						else
+						{
+							GetPrivateProfileString("lang", "siromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+							IObitDot[k, (i + BCDataLength), j].Text = Convert.ToString(Mottene); // ●
+						}
+						Bp = Bp << 1;
+					}
+				}
+
+				// ★受信データ
+				int BySendRMp = (k + (ToLnDSPno - 1)) * RcvDataLength; // 受信データ開始位置
+				for (i = 0; i < RcvDataLength; i++)
+				{
+					BUf = ToLDtRxBf[BySendRMp + i]; // 受信信号表示
+					Bp = 1;
+					for (j = 0; j <= 7; j++)
+					{
+						if ((BUf & Bp) != 0 && (k + ToLnDSPno <= EndADDVr))
+						{
+							
+							GetPrivateProfileString("lang", "kuromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+                            IObitDot[k, (i + BCDataLength + SendDataLength), j].Text = Convert.ToString(Mottene);
+						}
+						else
+						{
+							GetPrivateProfileString("lang", "siromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
+							IObitDot[k, (i + BCDataLength + SendDataLength), j].Text = Convert.ToString(Mottene); // ●
+						}
+						Bp = Bp << 1;
+					}
+				}
+			}
+			TolfrmDSP();
+			SlbStatDsp();
+		}
+	}
+}
