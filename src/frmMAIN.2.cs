@@ -968,5 +968,88 @@ namespace WindowsFormsApplication1
 			TolfrmDSP();
 			SlbStatDsp();
 		}
+
+        /// <summary>
+        /// Loads the initial settings file (AppDataDir + PrefFile) and shows its name.
+        /// </summary>
+        public void InFileRead()
+        {
+            FileText.Text = LoadPref(AppDataDir + PrefFile);
+        }
+
+        //通信状態の表示灯 (0 切断, 2 待機, 3 受信, 4 送信)
+        public void ComOVLini(int n)
+        {
+            switch (n)
+            {
+                case 2:
+                    ComOVLlbl.BackColor = Color.White;
+                    break;
+                case 3:
+                    ComOVLlbl.BackColor = Color.Pink;
+                    break;
+                case 4:
+                    ComOVLlbl.BackColor = Color.Cyan;
+                    break;
+                default:
+                    ComOVLlbl.BackColor = Color.Orange;
+                    break;
+            }
+        }
+
+        //モニタ中だけビットを表示
+        public void showLEDdata()
+        {
+            if (ToLnDSPmode == 1)
+            {
+                IoLEDbitDSP();
+            }
+        }
+
+        //形式・ソフト/FPGAバージョン・製造番号の表示
+        public void MonPalDtDSP()
+        {
+            string iniDir = "lang\\frmMain.ini";
+            StringBuilder iniTxt = new StringBuilder(IPPORTNOMIN);
+            TolTypeLbl.Text = TolType.ToString("X4");
+            GetPrivateProfileString("lang", "softver", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+            TolSoftVerLbl.Text = Convert.ToString(iniTxt) + " " + (TolSoftVer / 0x100).ToString("X") + "." + (TolSoftVer & 0xFF).ToString("X");
+            GetPrivateProfileString("lang", "fpgaver", "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
+            FPGAVerLbl.Text = Convert.ToString(iniTxt) + " " + FPGAVer.ToString("X4");
+            SirNumbLbl.Text = SirNumb.ToString();
+        }
+
+        //ユニットステータスの表示
+        public void UnitSTdsp()
+        {
+            UnitStatusLbl.Text = UnitStatus.ToString("X4");
+        }
+
+        /// <summary>
+        /// Refreshes the open abnormality window when the values it shows (TolAbnrmHisDsF: the
+        /// current one, then the five history entries) differ from TolAbnrmNow / TolAbnrmHis.
+        /// </summary>
+        public void TolfrmDSP()
+        {
+            if (TolAbnrmDspFl == 0)
+            {
+                return;
+            }
+            bool chg = TolAbnrmHisDsF[0] != TolAbnrmNow;
+            for (int i = 0; i < 5; i++)
+            {
+                chg |= TolAbnrmHisDsF[i + 1] != TolAbnrmHis[i];
+            }
+            if (chg)
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (frm is ToxSptl.frmAlmDisp)
+                    {
+                        ((ToxSptl.frmAlmDisp)frm).AlmDsp();
+                    }
+                }
+            }
+        }
 	}
 }

@@ -556,5 +556,105 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                         }// end if
                 }// end if
         	}
+
+
+        	/// <summary>
+        	/// With flags nonzero asks whether the unsaved changes may be overwritten; true for OK
+        	/// or when nothing is pending.
+        	/// </summary>
+        	public bool UntWtchk(int flags)
+		{
+                string lfilename;
+                StringBuilder ltmp_buf = new StringBuilder(IPPORTNOMIN);
+                StringBuilder lreadbuf = new StringBuilder(IPPORTNOMIN);
+                lfilename = "lang\\ToxSptl.ini";
+
+                if (flags == 0) return true;
+                GetPrivateProfileString("lang", "uwagaki", "null", ltmp_buf, System.Convert.ToUInt32(ltmp_buf.Capacity), lfilename);
+                GetPrivateProfileString("lang", "suport", "null", lreadbuf, System.Convert.ToUInt32(lreadbuf.Capacity), lfilename);
+                return MessageBox.Show(System.Convert.ToString(ltmp_buf).Replace("\\r\\n","\r\n"),
+                                       System.Convert.ToString(lreadbuf),
+                                       MessageBoxButtons.OKCancel,
+                                       MessageBoxIcon.Question) == DialogResult.OK;
+        	}
+
+
+        	// モニタ開始：ボタン表示切替・設定ボタンロック
+        	public void StartMon()
+		{
+                StringBuilder ltmp_buf = new StringBuilder(IPPORTNOMIN);
+                GetPrivateProfileString("lang", "monteisi", "null", ltmp_buf, System.Convert.ToUInt32(ltmp_buf.Capacity), "lang\\ToxSptl.ini");
+                cmdMon.Text = System.Convert.ToString(ltmp_buf);
+                SetingDis();
+        	}
+
+
+        	// モニタ停止：ボタン表示戻し・設定ボタン解除
+        	public void StopMon()
+		{
+                StringBuilder ltmp_buf = new StringBuilder(IPPORTNOMIN);
+                GetPrivateProfileString("lang", "monitor", "null", ltmp_buf, System.Convert.ToUInt32(ltmp_buf.Capacity), "lang\\ToxSptl.desinger.ini");
+                cmdMon.Text = System.Convert.ToString(ltmp_buf);
+                SetingEna();
+        	}
+
+
+        	// 設定の読出し・書込み・編集・ファイル操作ボタンをロック
+        	public void SetingDis()
+		{
+                TolPalRdBtn.Enabled = false;
+                Command1.Enabled = false;
+                TolSlbPalBtn.Enabled = false;
+                EthSecPBtn.Enabled = false;
+                FileRBtn.Enabled = false;
+                FileWBtn.Enabled = false;
+        	}
+
+
+        	// 設定ボタンのロック解除
+        	public void SetingEna()
+		{
+                TolPalRdBtn.Enabled = true;
+                Command1.Enabled = true;
+                TolSlbPalBtn.Enabled = true;
+                EthSecPBtn.Enabled = true;
+                FileRBtn.Enabled = true;
+                FileWBtn.Enabled = true;
+        	}
+
+
+        	private void TolConeBtn_Click(System.Object eventSender, System.EventArgs eventArgs)
+		{
+                	// 通信接続
+                	ComConn();
+        	}
+
+
+        	private void FileWBtn_Click(System.Object eventSender, System.EventArgs eventArgs)
+		{
+                if (saveFileDialog1.ShowDialog(this) != DialogResult.OK) return;
+
+                if (SavePref(saveFileDialog1.FileName) != "")
+                {
+                        // ファイル保存済み
+                        ToLnPalChgFl &= ~2;
+                        FileWBtn.BackColor = System.Drawing.ColorTranslator.FromOle((int) 0xd2d2d2);
+                }
+        	}
+
+
+        	private void FileRBtn_Click(System.Object eventSender, System.EventArgs eventArgs)
+		{
+                if (CommonDialog1Open.ShowDialog(this) != DialogResult.OK) return;
+
+                string sName = LoadPref(CommonDialog1Open.FileName);
+                if (sName != "")
+                {
+                        FileText.Text = sName;
+                        // ユニット書込みが必要
+                        ToLnPalChgFl |= 1;
+                        SlbDataCHg = 1;
+                }
+        	}
 	}
 }

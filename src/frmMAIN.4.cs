@@ -4,12 +4,127 @@ namespace WindowsFormsApplication1
 
     using System;
     using System.IO;
+    using System.Runtime.InteropServices;
+    using System.Text;
     using System.Windows.Forms;
 
     #endregion
 
     public partial class frmMAIN : Form
     {
+        #region 定数・共有データ
+
+        [DllImport("KERNEL32.DLL")]
+        public static extern uint GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, UInt32 nSize, string lpFileName);
+
+        public const int IPPORTNOMIN = 1024;
+        public const int IPADDMAX = 255;
+        public const int MaxKoNum = 32;
+        public const string PrefFile = "\\InitialFile.csv";
+        public const string ComFile = "\\ComPort.csv";
+
+        public static System.IO.Ports.SerialPort Com1;
+        public static int ComPortNum;
+        public static bool threadOPEN;
+        public static bool InitializedFLG;
+        public static bool LEDReDspFLG;
+        public static int SEQslFLG;
+        public static int StartFLG;
+        public static Version AppVer;
+        public static string AppVerText;
+        public static string AppDataDir_const;
+        public static string AppDataDir;
+
+        // 通信
+        public static object[] UaTXAddDtcTB;
+        public static int[] UaTXrq;
+        public static string UaTXbuf;
+        public static string UaRXbuf;
+        public static int UaPRTmd;
+        public static int UaTRXFlg;
+        public static int UaTRXtrm;
+        public static int RcvStep;
+        public static int TolUaRXTmO;
+        public static int TolUaRXTmCo;
+        public static int TolUaRXErFl;
+        public static int TolUatxRQ;
+        public static int TolComCfl;
+        public static int SlbATCmod;
+
+        // 表示
+        public static int ToLnDSPmode;
+        public static int ToLnDSPno;
+        public static int ToLnPalChgFl;
+        public static int SlbDataCHg;
+        public static Label[, ,] IObitDot;
+        public static Label[] LBLdtAr;
+        public static Label[] LBLclAr;
+        public static Label[] SlbSt;
+
+        // ユニット情報・異常
+        public static int TolType;
+        public static int TolSoftVer;
+        public static int FPGAVer;
+        public static int SirNumb;
+        public static int UnitStatus;
+        public static string MacID;
+        public static int TolAbnrmNow;
+        public static int[] TolAbnrmHis;
+        public static int TolAbnrmDsF;
+        public static int TolAbnrmDspFl;
+        public static int[] TolAbnrmHisDsF;
+        public static int[] SlbStatus;
+        public static int[] ToLDtRxBf;
+        public static int[] ToLDtTxBf;
+
+        // 多重子局設定
+        public static int BCDataLength;
+        public static int SendDataLength;
+        public static int RcvDataLength;
+        public static int EndADDVr;
+        public static int ToltypeVr;
+        public static int LineEstVr;
+        public static int SlaveErrRetry;
+        public static int SlaveErrTime;
+        public static int TolRes;
+        public static int ErrBCDataClr;
+        public static int ErrSendDataClr;
+        public static int ErrRcvDataClr;
+
+        // Ethernet設定
+        public static int EthProtSel;
+        public static int EthTxItv;
+        public static int EthTmout;
+        public static int RetryNMBCo;
+        public static int[] PLCdv1;
+        public static int[] PLCdv2;
+        public static int[] PLCdv3;
+        public static int[] PLCdv4;
+        public static int[] PLCdv5;
+        public static int[] PLCdv6;
+        public static int PLCCOmArFl;
+        public static int[] EthIPadd;
+        public static int[] EthSbNtMsk;
+        public static int[] EthIPaddPLC;
+        public static int EthIPport;
+        public static int EthIPportPLC;
+        public static int NodeNMB;
+        public static int PC10md;
+        public static int PrgNo;
+        public static int[] IpAddSbAr;
+        public static int[] SbNtMskSbAr;
+        public static int[] IpAddSbArPLC;
+
+        public string DlgPtext = "";
+        public int ComPtErF;
+        private int UaLeng;
+        private int Gentrm;
+        private int TolUatxTM;
+        private int PosX;
+        private int PosY;
+
+        #endregion
+
         /// <summary>
         /// Runs once before any frmMAIN instance exists, so every shared buffer, flag and path
         /// below is ready when the form first reads it.

@@ -747,5 +747,80 @@ namespace WindowsFormsApplication1
 			}
 			return result;
 		}
+
+		/// <summary>
+		/// Opens "COM" + n into Com1. A port already open on n is reused, one open on another
+		/// number is closed first. Returns false when the port cannot be opened.
+		/// </summary>
+		public bool OpenComPort(int n)
+		{
+			try
+			{
+				if (frmMAIN.Com1 != null && frmMAIN.Com1.IsOpen)
+				{
+					if (frmMAIN.Com1.PortName == "COM" + n.ToString())
+					{
+						return true;
+					}
+					frmMAIN.Com1.Close();
+				}
+				frmMAIN.Com1 = new System.IO.Ports.SerialPort("COM" + n.ToString());
+				frmMAIN.Com1.DataReceived += this.serialPort1_DataReceived;
+				frmMAIN.Com1.Open();
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// True while this program holds the port open.
+		/// </summary>
+		public bool Com1chk()
+		{
+			return frmMAIN.Com1 != null && frmMAIN.Com1.IsOpen;
+		}
+
+		/// <summary>
+		/// Connects to ComPortNum. On success a disconnected link (UaTRXFlg 0) becomes waiting (1);
+		/// when the port cannot be opened the link is down and ComPtErF 3 lets the timer show the
+		/// message once.
+		/// </summary>
+		public void ComConn()
+		{
+			if (this.OpenComPort(frmMAIN.ComPortNum))
+			{
+				if (frmMAIN.UaTRXFlg == 0)
+				{
+					frmMAIN.UaTRXFlg = 1;
+				}
+			}
+			else
+			{
+				frmMAIN.UaTRXFlg = 0;
+				this.ComPtErF = 3;
+			}
+		}
+
+		/// <summary>
+		/// Protocol 2 (EthProtSel 2) needs unit software Rev 8.0 or later (TolSoftVer 0x0800, read
+		/// by request 16). Otherwise shows the message and returns false.
+		/// </summary>
+		public bool XMSoftVCheck()
+		{
+			if (frmMAIN.EthProtSel != 2 || frmMAIN.TolSoftVer >= 0x0800)
+			{
+				return true;
+			}
+			string lpFileName = "lang\\frmMain.ini";
+			StringBuilder stringBuilder = new StringBuilder(1024);
+			StringBuilder stringBuilder2 = new StringBuilder(1024);
+			frmMAIN.GetPrivateProfileString("lang", "xmsoftver", "null", stringBuilder, Convert.ToUInt32(stringBuilder.Capacity), lpFileName);
+			frmMAIN.GetPrivateProfileString("lang", "suporterror", "null", stringBuilder2, Convert.ToUInt32(stringBuilder2.Capacity), lpFileName);
+			MessageBox.Show(stringBuilder.ToString().Replace("\\r\\n", "\r\n"), stringBuilder2.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			return false;
+		}
 	}
 }
