@@ -238,16 +238,16 @@ namespace WindowsFormsApplication1
             // 
             this.LblUaTRX.BackColor = System.Drawing.Color.White;
             this.LblUaTRX.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.LblUaTRX.Location = new System.Drawing.Point(400, 56);
+            this.LblUaTRX.Location = new System.Drawing.Point(400, 54);
             this.LblUaTRX.Name = "LblUaTRX";
-            this.LblUaTRX.Size = new System.Drawing.Size(160, 34);
+            this.LblUaTRX.Size = new System.Drawing.Size(160, 28);
             this.LblUaTRX.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // ComOVLlbl
             // 
             this.ComOVLlbl.BackColor = System.Drawing.Color.White;
             this.ComOVLlbl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ComOVLlbl.Location = new System.Drawing.Point(566, 61);
+            this.ComOVLlbl.Location = new System.Drawing.Point(566, 56);
             this.ComOVLlbl.Name = "ComOVLlbl";
             this.ComOVLlbl.Size = new System.Drawing.Size(24, 24);
             this.ComOVLlbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -261,28 +261,28 @@ namespace WindowsFormsApplication1
             // 
             // lblch1
             // 
-            this.lblch1.Location = new System.Drawing.Point(140, 80);
+            this.lblch1.Location = new System.Drawing.Point(140, 82);
             this.lblch1.Name = "lblch1";
             this.lblch1.Size = new System.Drawing.Size(152, 17);
             this.lblch1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lblch2
             // 
-            this.lblch2.Location = new System.Drawing.Point(306, 80);
+            this.lblch2.Location = new System.Drawing.Point(306, 82);
             this.lblch2.Name = "lblch2";
             this.lblch2.Size = new System.Drawing.Size(152, 17);
             this.lblch2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lblch3
             // 
-            this.lblch3.Location = new System.Drawing.Point(472, 80);
+            this.lblch3.Location = new System.Drawing.Point(472, 82);
             this.lblch3.Name = "lblch3";
             this.lblch3.Size = new System.Drawing.Size(152, 17);
             this.lblch3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lblch4
             // 
-            this.lblch4.Location = new System.Drawing.Point(638, 80);
+            this.lblch4.Location = new System.Drawing.Point(638, 82);
             this.lblch4.Name = "lblch4";
             this.lblch4.Size = new System.Drawing.Size(152, 17);
             this.lblch4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
