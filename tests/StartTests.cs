@@ -66,12 +66,18 @@ public class StartWithMissingPortTests : Ui
 {
     public StartWithMissingPortTests() : base("2,COM port number") { }
 
-    [Fact]
-    public void StartWithAMissingPortAsksForThePort()
+    protected override void Dialog(Form f)
     {
-        Assert.True(Until(() => Dialogs.Count > 0));
+        ((TextBox)f.Controls.Find("PortTxt", true)[0]).Text = "1";
+        Press(f, "OKBtn");
+    }
+
+    [Fact]
+    public void StartWithAMissingPortAsksForThePortAndConnectsToTheChosenOne()
+    {
+        Assert.True(Until(() => Text("LblUaTRX") == "Waiting"));
         Assert.Equal("ToxSptl.dlgPref", Dialogs.Single());
         Assert.StartsWith("The saved port is not on this computer.", Boxes.Single());
-        Assert.Equal(0, frmMAIN.UaTRXFlg);
+        Assert.Equal("1,COM port number", System.IO.File.ReadAllText("ComPort.csv"));
     }
 }

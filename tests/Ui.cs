@@ -23,8 +23,12 @@ public abstract class Ui : IDisposable
     protected readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
     /// <summary>Type names of the other modal windows shown, in order.</summary>
     protected readonly List<string> Dialogs = new List<string>();
-    /// <summary>Called with each other modal window (the program's dialogs); must close it.</summary>
+    /// <summary>
+    /// Called once with each other modal window (the program's dialogs), after the tick that
+    /// found it; must close it. Cancels it unless a test says otherwise.
+    /// </summary>
     protected Action<Form> OnDialog = f => f.DialogResult = DialogResult.Cancel;
+    private readonly HashSet<Form> seen = new HashSet<Form>();
     protected frmMAIN Main;
     private readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
 
@@ -55,12 +59,24 @@ public abstract class Ui : IDisposable
                 Boxes.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
                 f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
             }
-            else
+            else if (seen.Add(f))
             {
                 Dialogs.Add(f.GetType().FullName);
-                OnDialog(f);
+                f.BeginInvoke(new MethodInvoker(() => Dialog(f)));
             }
         }
+    }
+
+    protected virtual void Dialog(Form f) { OnDialog(f); }
+
+    /// <summary>Finds a control of a dialog by name.</summary>
+    protected static T In<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true).Single(); }
+
+    /// <summary>Presses a dialog's button, found by name or, in a file dialog, by text.</summary>
+    protected static void Press(Form f, string button)
+    {
+        Control[] named = f.Controls.Find(button, true);
+        (named.Length > 0 ? (Button)named[0] : f.Controls.OfType<Button>().Single(b => b.Text == button)).PerformClick();
     }
 
     /// <summary>Runs the window's messages (and so its timers) for ms milliseconds.</summary>
