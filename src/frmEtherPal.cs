@@ -48,44 +48,36 @@ namespace ToxSptl
             return new int[][] { frmMAIN.PLCdv1, frmMAIN.PLCdv2, frmMAIN.PLCdv3, frmMAIN.PLCdv4, frmMAIN.PLCdv5, frmMAIN.PLCdv6 };
         }
 
-        //文言の読込み (\r\n は改行にする)
-        private static string LangTxt(string key, string iniDir)
-        {
-            StringBuilder iniTxt = new StringBuilder(frmMAIN.IPPORTNOMIN);
-            frmMAIN.GetPrivateProfileString("lang", key, "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
-            return Convert.ToString(iniTxt).Replace("\\r\\n", "\r\n");
-        }
-
         //言語リソースの読込み
         private void LangSet()
         {
-            this.Text = LangTxt("taitoru", IniFile);
-            EthProtSelLbl.Text = LangTxt("senyou", IniFile);
-            EthTxItvLbl.Text = LangTxt("soushinkankaku", IniFile);
-            EthTmoutLbl.Text = LangTxt("timeout", IniFile);
-            RetryNMBCoLbl.Text = LangTxt("retorai", IniFile);
-            IpAddLbl.Text = LangTxt("ipaddress", IniFile);
-            SbNtMskLbl.Text = LangTxt("subnetmask", IniFile);
-            EthIPportLbl.Text = LangTxt("portnum", IniFile);
-            IpAddPLCLbl.Text = LangTxt("ipaddressplc", IniFile);
-            EthIPportPLCLbl.Text = LangTxt("portnumplc", IniFile);
-            NodeNMBLbl.Text = LangTxt("kyokubangou", IniFile);
-            PLCdv1Lbl.Text = LangTxt("plcdv1", IniFile);
-            PLCdv2Lbl.Text = LangTxt("plcdv2", IniFile);
-            PLCdv3Lbl.Text = LangTxt("plcdv3", IniFile);
-            PLCdv4Lbl.Text = LangTxt("plcdv4", IniFile);
-            PLCdv5Lbl.Text = LangTxt("plcdv5", IniFile);
-            PLCdv6Lbl.Text = LangTxt("plcdv6", IniFile);
-            PLCCOmArFlLbl.Text = LangTxt("kyoutuu", IniFile);
-            PC10mdLbl.Text = LangTxt("mode", IniFile);
-            PrgNoLbl.Text = LangTxt("puroguramu", IniFile);
-            OKBtn.Text = LangTxt("ok", IniFile);
-            CancelBtn.Text = LangTxt("kyanseru", IniFile);
+            this.Text = frmToLSlbPal.LangTxt("taitoru", IniFile);
+            EthProtSelLbl.Text = frmToLSlbPal.LangTxt("senyou", IniFile);
+            EthTxItvLbl.Text = frmToLSlbPal.LangTxt("soushinkankaku", IniFile);
+            EthTmoutLbl.Text = frmToLSlbPal.LangTxt("timeout", IniFile);
+            RetryNMBCoLbl.Text = frmToLSlbPal.LangTxt("retorai", IniFile);
+            IpAddLbl.Text = frmToLSlbPal.LangTxt("ipaddress", IniFile);
+            SbNtMskLbl.Text = frmToLSlbPal.LangTxt("subnetmask", IniFile);
+            EthIPportLbl.Text = frmToLSlbPal.LangTxt("portnum", IniFile);
+            IpAddPLCLbl.Text = frmToLSlbPal.LangTxt("ipaddressplc", IniFile);
+            EthIPportPLCLbl.Text = frmToLSlbPal.LangTxt("portnumplc", IniFile);
+            NodeNMBLbl.Text = frmToLSlbPal.LangTxt("kyokubangou", IniFile);
+            PLCdv1Lbl.Text = frmToLSlbPal.LangTxt("plcdv1", IniFile);
+            PLCdv2Lbl.Text = frmToLSlbPal.LangTxt("plcdv2", IniFile);
+            PLCdv3Lbl.Text = frmToLSlbPal.LangTxt("plcdv3", IniFile);
+            PLCdv4Lbl.Text = frmToLSlbPal.LangTxt("plcdv4", IniFile);
+            PLCdv5Lbl.Text = frmToLSlbPal.LangTxt("plcdv5", IniFile);
+            PLCdv6Lbl.Text = frmToLSlbPal.LangTxt("plcdv6", IniFile);
+            PLCCOmArFlLbl.Text = frmToLSlbPal.LangTxt("kyoutuu", IniFile);
+            PC10mdLbl.Text = frmToLSlbPal.LangTxt("mode", IniFile);
+            PrgNoLbl.Text = frmToLSlbPal.LangTxt("puroguramu", IniFile);
+            OKBtn.Text = frmToLSlbPal.LangTxt("ok", IniFile);
+            CancelBtn.Text = frmToLSlbPal.LangTxt("kyanseru", IniFile);
 
             // 選択肢はメイン画面 (ToLPalDSP) と同じ文言、項目番号 = 設定値
             foreach (string key in new string[] { "plcmitu", "plcomron", "plcjtekt" })
             {
-                EthProtSelCmb.Items.Add(LangTxt(key, "lang\\frmMain.ini"));
+                EthProtSelCmb.Items.Add(frmToLSlbPal.LangTxt(key, "lang\\frmMain.ini"));
             }
         }
 
@@ -116,42 +108,13 @@ namespace ToxSptl
             PrgNoTxt.Text = frmMAIN.PrgNo.ToString();
         }
 
-        //警告の表示
-        private void MsgDsp(string text)
-        {
-            MessageBox.Show(text, LangTxt("suporterror", IniFile), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-        }
-
-        /// <summary>
-        /// Checks one numeric box: digits only (IsDigitSt shows its own message), then min..max
-        /// (this form's message, naming the caption). On failure the box gets the focus.
-        /// </summary>
-        private bool NumChk(TextBox txt, Label lbl, int min, int max, out int val)
-        {
-            long lv;
-            val = 0;
-            if (((frmMAIN)this.Owner).IsDigitSt(txt.Text) == false)
-            {
-                txt.Focus();
-                return false;
-            }
-            if (long.TryParse(txt.Text, out lv) == false || lv < min || lv > max)
-            {
-                MsgDsp(lbl.Text + "\r\n" + LangTxt("hani", IniFile) + " " + min.ToString() + " - " + max.ToString());
-                txt.Focus();
-                return false;
-            }
-            val = (int)lv;
-            return true;
-        }
-
         //16進数 4桁までの確認
         private bool HexChk(TextBox txt, Label lbl, out int val)
         {
             val = 0;
             if (((frmMAIN)this.Owner).IsHex(txt.Text) == false || txt.Text.Length > 4)
             {
-                MsgDsp(lbl.Text + "\r\n" + LangTxt("hex", IniFile));
+                frmToLSlbPal.MsgDsp(lbl.Text + "\r\n" + frmToLSlbPal.LangTxt("hex", IniFile), IniFile);
                 txt.Focus();
                 return false;
             }
@@ -164,7 +127,7 @@ namespace ToxSptl
         {
             for (int i = 0; i < 4; i++)
             {
-                if (!NumChk(txt[i], lbl, 0, frmMAIN.IPADDMAX, out val[i])) return false;
+                if (!frmToLSlbPal.NumChk(this, IniFile, txt[i], lbl, 0, frmMAIN.IPADDMAX, out val[i])) return false;
             }
             return true;
         }
@@ -179,23 +142,23 @@ namespace ToxSptl
             int[][] dvAr = PLCdvAr();
 
             // 入力チェック (全部通るまで何も格納しない)
-            if (!NumChk(EthTxItvTxt, EthTxItvLbl, 0, 0xFFFF, out txitv)) return;
-            if (!NumChk(EthTmoutTxt, EthTmoutLbl, 0, 0xFFFF, out tmout)) return;
-            if (!NumChk(RetryNMBCoTxt, RetryNMBCoLbl, 0, 0xFFFF, out retry)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, EthTxItvTxt, EthTxItvLbl, 0, 0xFFFF, out txitv)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, EthTmoutTxt, EthTmoutLbl, 0, 0xFFFF, out tmout)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, RetryNMBCoTxt, RetryNMBCoLbl, 0, 0xFFFF, out retry)) return;
             if (!IpChk(IpAddTxt, IpAddLbl, ip)) return;
             if (!IpChk(SbNtMskTxt, SbNtMskLbl, msk)) return;
-            if (!NumChk(EthIPportTxt, EthIPportLbl, frmMAIN.IPPORTNOMIN, 0xFFFF, out port)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, EthIPportTxt, EthIPportLbl, frmMAIN.IPPORTNOMIN, 0xFFFF, out port)) return;
             if (!IpChk(IpAddPLCTxt, IpAddPLCLbl, ipplc)) return;
-            if (!NumChk(EthIPportPLCTxt, EthIPportPLCLbl, frmMAIN.IPPORTNOMIN, 0xFFFF, out portplc)) return;
-            if (!NumChk(NodeNMBTxt, NodeNMBLbl, 0, 0xFFFF, out node)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, EthIPportPLCTxt, EthIPportPLCLbl, frmMAIN.IPPORTNOMIN, 0xFFFF, out portplc)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, NodeNMBTxt, NodeNMBLbl, 0, 0xFFFF, out node)) return;
             Label[] dvLbl = { PLCdv1Lbl, PLCdv2Lbl, PLCdv3Lbl, PLCdv4Lbl, PLCdv5Lbl, PLCdv6Lbl };
             for (int i = 0; i < 12; i++)
             {
                 if (!HexChk(PLCdvTxt[i], dvLbl[i / 2], out dv[i])) return;
             }
-            if (!NumChk(PLCCOmArFlTxt, PLCCOmArFlLbl, 0, 0xFFFF, out comar)) return;
-            if (!NumChk(PC10mdTxt, PC10mdLbl, 0, 0xFFFF, out pc10)) return;
-            if (!NumChk(PrgNoTxt, PrgNoLbl, 0, 0xFFFF, out prg)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, PLCCOmArFlTxt, PLCCOmArFlLbl, 0, 0xFFFF, out comar)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, PC10mdTxt, PC10mdLbl, 0, 0xFFFF, out pc10)) return;
+            if (!frmToLSlbPal.NumChk(this, IniFile, PrgNoTxt, PrgNoLbl, 0, 0xFFFF, out prg)) return;
 
             // 格納
             frmMAIN.EthProtSel = EthProtSelCmb.SelectedIndex;

@@ -35,7 +35,7 @@ namespace ToxSptl
         }
 
         //文言の読込み (\r\n は改行にする)
-        private static string LangTxt(string key, string iniDir)
+        internal static string LangTxt(string key, string iniDir)
         {
             StringBuilder iniTxt = new StringBuilder(frmMAIN.IPPORTNOMIN);
             frmMAIN.GetPrivateProfileString("lang", key, "null", iniTxt, Convert.ToUInt32(iniTxt.Capacity), iniDir);
@@ -87,27 +87,27 @@ namespace ToxSptl
         }
 
         //警告の表示
-        private void MsgDsp(string text)
+        internal static void MsgDsp(string text, string iniDir)
         {
-            MessageBox.Show(text, LangTxt("suporterror", IniFile), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(text, LangTxt("suporterror", iniDir), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
         /// Checks one numeric box: digits only (IsDigitSt shows its own message), then min..max
-        /// (this form's message, naming the caption). On failure the box gets the focus.
+        /// (the message from iniDir, naming the caption). On failure the box gets the focus.
         /// </summary>
-        private bool NumChk(TextBox txt, Label lbl, int min, int max, out int val)
+        internal static bool NumChk(Form frm, string iniDir, TextBox txt, Label lbl, int min, int max, out int val)
         {
             long lv;
             val = 0;
-            if (((frmMAIN)this.Owner).IsDigitSt(txt.Text) == false)
+            if (((frmMAIN)frm.Owner).IsDigitSt(txt.Text) == false)
             {
                 txt.Focus();
                 return false;
             }
             if (long.TryParse(txt.Text, out lv) == false || lv < min || lv > max)
             {
-                MsgDsp(lbl.Text + "\r\n" + LangTxt("hani", IniFile) + " " + min.ToString() + " - " + max.ToString());
+                MsgDsp(lbl.Text + "\r\n" + LangTxt("hani", iniDir) + " " + min.ToString() + " - " + max.ToString(), iniDir);
                 txt.Focus();
                 return false;
             }
@@ -120,25 +120,25 @@ namespace ToxSptl
             int bc, snd, rcv, end, line, retry, time;
 
             // 入力チェック (全部通るまで何も格納しない)
-            if (!NumChk(BCDataLengthTxt, BCDataLengthLbl, 0, GyouMax, out bc)) return;
-            if (!NumChk(SendDataLengthTxt, SendDataLengthLbl, 0, GyouMax, out snd)) return;
-            if (!NumChk(RcvDataLengthTxt, RcvDataLengthLbl, 0, GyouMax, out rcv)) return;
+            if (!NumChk(this, IniFile, BCDataLengthTxt, BCDataLengthLbl, 0, GyouMax, out bc)) return;
+            if (!NumChk(this, IniFile, SendDataLengthTxt, SendDataLengthLbl, 0, GyouMax, out snd)) return;
+            if (!NumChk(this, IniFile, RcvDataLengthTxt, RcvDataLengthLbl, 0, GyouMax, out rcv)) return;
             if (bc + snd + rcv > GyouMax)
             { // 一覧の行数を超える
-                MsgDsp(LangTxt("gyouover", IniFile));
+                MsgDsp(LangTxt("gyouover", IniFile), IniFile);
                 BCDataLengthTxt.Focus();
                 return;
             }
             if (bc + frmMAIN.MaxKoNum * snd > BufMax || frmMAIN.MaxKoNum * rcv > BufMax)
             { // 送受信バッファを超える
-                MsgDsp(LangTxt("baffaover", IniFile));
+                MsgDsp(LangTxt("baffaover", IniFile), IniFile);
                 SendDataLengthTxt.Focus();
                 return;
             }
-            if (!NumChk(EndADDVrTxt, EndADDVrLbl, 1, frmMAIN.MaxKoNum, out end)) return;
-            if (!NumChk(LineEstVrTxt, LineEstVrLbl, 0, 0xFFFF, out line)) return;
-            if (!NumChk(SlaveErrRetryTxt, SlaveErrRetryLbl, 0, 0xFFFF, out retry)) return;
-            if (!NumChk(SlaveErrTimeTxt, SlaveErrTimeLbl, 0, 0xFFFF, out time)) return;
+            if (!NumChk(this, IniFile, EndADDVrTxt, EndADDVrLbl, 1, frmMAIN.MaxKoNum, out end)) return;
+            if (!NumChk(this, IniFile, LineEstVrTxt, LineEstVrLbl, 0, 0xFFFF, out line)) return;
+            if (!NumChk(this, IniFile, SlaveErrRetryTxt, SlaveErrRetryLbl, 0, 0xFFFF, out retry)) return;
+            if (!NumChk(this, IniFile, SlaveErrTimeTxt, SlaveErrTimeLbl, 0, 0xFFFF, out time)) return;
 
             // 格納
             frmMAIN.BCDataLength = bc;
