@@ -116,7 +116,7 @@ namespace WindowsFormsApplication1
         public static int[] IpAddSbArPLC;
 
         public string DlgPtext = "";
-        public int ComPtErF;
+        private int ComPtErF;
         private int UaLeng;
         private int Gentrm;
         private int TolUatxTM;
