@@ -68,7 +68,7 @@ public class StartWithMissingPortTests : Ui
 
     protected override void Dialog(Form f)
     {
-        ((TextBox)f.Controls.Find("PortTxt", true)[0]).Text = "1";
+        In<TextBox>(f, "PortTxt").Text = "1";
         Press(f, "OKBtn");
     }
 

@@ -111,8 +111,6 @@ public abstract class Ui : IDisposable
 
     protected static int Ole(Control c) { return ColorTranslator.ToOle(c.BackColor); }
 
-    protected static string Fw(string frame) { return frame.Replace("\u001b", "<ESC>"); }
-
     public void Dispose()
     {
         Get<System.Timers.Timer>("tmrRdtimer").Stop();
