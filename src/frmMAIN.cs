@@ -481,7 +481,7 @@ namespace WindowsFormsApplication1
 					break;
 				}
 				case 21:
-					if (this.UaLeng != 50)
+					if (this.UaLeng != 54)
 					{
 						return false;
 					}

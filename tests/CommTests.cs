@@ -49,6 +49,7 @@ public class CommTests : Ui
             new[] { "TolTypeLbl", "TolSoftVerLbl", "FPGAVerLbl", "SirNumbLbl", "MacLbl" }.Select(Text));
         Assert.Equal(0x3296FA, Ole(Get<Button>("FileWBtn")));
         Assert.Equal(2, frmMAIN.ToLnPalChgFl);
+        Assert.Equal(StandInUnit.Memory[0x01E9], frmMAIN.ErrRcvDataClr);
     }
 
     [Fact]
