@@ -31,12 +31,12 @@ namespace WindowsFormsApplication1
 			string returnValue = "";
             var dd1 = Encoding.GetEncoding(932); // エンコード設定
 
-			// The reader is opened before the try, so a missing or unreadable file throws out of
-			// LoadPref instead of reaching the message box below. The reader uses the default
-			// UTF-8 decoding, not the code page 932 object created above.
-			StreamReader SR = new StreamReader(fln);
+			// The reader is opened inside the try, so a missing or unreadable file reaches the
+			// message box below. It decodes with code page 932, as SavePref writes.
+			StreamReader SR = null;
 			try
 			{
+				SR = new StreamReader(fln, dd1);
 				// GetAttributes throws for a missing path, and the catch then shows the "hason"
 				// message.
 				FileAttributes dd = File.GetAttributes(fln);
@@ -333,7 +333,7 @@ namespace WindowsFormsApplication1
 				GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sKotonaru.Capacity), sLoadDir);
 				MessageBox.Show(Convert.ToString(sKotonaru), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			} finally {
-				SR.Close();
+				if (SR != null) SR.Close();
 			}
 			return returnValue;
 		}
@@ -341,8 +341,7 @@ namespace WindowsFormsApplication1
 
 		/// <summary>
 		/// Writes the selected port number followed by the "suportcom" text from the language file.
-		/// The StreamWriter truncates fln as soon as it opens, before the read-only check below
-		/// runs.
+		/// The StreamWriter opens, and so truncates, fln only after the read-only check below.
 		/// </summary>
 		public void SaveCom(string fln)
         {
@@ -353,17 +352,15 @@ namespace WindowsFormsApplication1
            
             var dd1 = Encoding.GetEncoding(932); // エンコード設定
 
-            StreamWriter SW = new StreamWriter(fln, false, dd1); // 書き込み専用ファイルオープン
+            StreamWriter SW = null;
 
             try
 			{
-				FileAttributes d = File.GetAttributes(fln);
+				FileAttributes d = File.Exists(fln) ? File.GetAttributes(fln) : FileAttributes.Normal;
 				if (fln != "")
 				{
-					// Directory.Exists is false for a file path, so the read-only message is shown
-					// only when fln names a directory. In practice the port line is written
-					// directly.
-					if (Directory.Exists(fln))
+					// An existing read-only file gets the message and is left as it is.
+					if (File.Exists(fln))
 					{
 						if (File.Exists(fln))
 						{
@@ -372,12 +369,12 @@ namespace WindowsFormsApplication1
 								GetPrivateProfileString("lang", "yomitori", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
 								GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
 								MessageBox.Show(Convert.ToString(sSiteigaku).Replace(@"\r\n", "\r\n"), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-								SW.Close();
 								//  終了
 								return;
 							}
 						}
 					}
+					SW = new StreamWriter(fln, false, dd1); // 書き込み専用ファイルオープン
 					GetPrivateProfileString("lang", "suportcom", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
 					SW.Write(ComPortNum + Convert.ToString(sSiteigaku)); // PORT No
 				}
@@ -388,7 +385,7 @@ namespace WindowsFormsApplication1
 				GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
 				MessageBox.Show(Convert.ToString(sSiteigaku), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
-			SW.Close();
+			if (SW != null) SW.Close();
 		}
 
 		/// <summary>
@@ -405,12 +402,12 @@ namespace WindowsFormsApplication1
 
             var dd1 = Encoding.GetEncoding(932); // エンコード設定
 
-            // As in LoadPref, a missing file throws from this constructor before the try, so the
-            // message below is not shown in that case.
-            StreamReader SR = new StreamReader(fln);
+            // Opened inside the try, so a missing file also ends at the message below.
+            StreamReader SR = null;
 			
             try
 			{
+				SR = new StreamReader(fln);
 				FileAttributes d = File.GetAttributes(fln);
 				if (fln != "")
 				{ // 選択されていたら
@@ -428,7 +425,7 @@ namespace WindowsFormsApplication1
 			GetPrivateProfileString("lang", "siteidir", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
 			GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
 			MessageBox.Show(Convert.ToString(sSiteigaku), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-			SR.Close();
+			if (SR != null) SR.Close();
 		}
 
 
@@ -459,14 +456,16 @@ namespace WindowsFormsApplication1
 		}
 
 
+		private static System.Threading.Mutex appSync;
+
 		/// <summary>
 		/// Returns true when another process already holds the named mutex "frmMAIN". The mutex is
-		/// closed before return, so it does not keep later starts from passing this check.
+		/// kept in appSync and held while this process runs, so later starts see it.
 		/// </summary>
 		public bool PrevInstance()
         {// 前にインスタンスがあるかチェックする硫－ゴリテム
           
-		  System.Threading.Mutex appSync = new System.Threading.Mutex(false, "frmMAIN");
+		  appSync = new System.Threading.Mutex(false, "frmMAIN");
 
 		  bool returnValue;
 			if (!appSync.WaitOne(0, false))
@@ -478,7 +477,6 @@ namespace WindowsFormsApplication1
 				returnValue = false; // 存在しない
 			}
 			System.GC.KeepAlive(appSync); // 参照を保持します
-			appSync.Close();
 			return returnValue;
 		}
 
@@ -576,6 +574,8 @@ namespace WindowsFormsApplication1
                     devList.Add(strDevName);
                 }
             }
+            collection.Dispose();
+            ManagementClassObj.Dispose();
             //配列に変換
             if (devList.Count > 0)
             {

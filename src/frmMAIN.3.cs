@@ -207,9 +207,10 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                                        }
                                    }
 
-                               // Any nonzero state brings back cmdMon and hides label54; state 0
-                               // in the first switch below does the reverse.
-                               if ( !cmdMon.Visible )
+                               // Any nonzero state brings back cmdMon and hides label54, except
+                               // while Command1_Click's multi-send mode (SlbATCmod 2 and up) keeps it
+                               // hidden; state 0 in the first switch below does the reverse.
+                               if ( !cmdMon.Visible && ( SlbATCmod < 2 ) )
                                    {
                                    cmdMon.Visible = true;
                                    label54.Visible = false;
@@ -340,8 +341,8 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                 			li_Tmp = 29;
                 			ChText.Text = "29";
                 		}
-                		// 0 is never applied as a channel.
-                		if (((li_Tmp <= 29) && (li_Tmp != 0)))
+                		// 0 and negative numbers are never applied as a channel.
+                		if (((li_Tmp <= 29) && (li_Tmp > 0)))
                         {
                         	VScroll1.Value = li_Tmp;
                         	ToLnDSPno = li_Tmp;
@@ -395,6 +396,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                 ToxSptl.frmToLSlbPal frmToL = new ToxSptl.frmToLSlbPal();
                 frmToL.Owner = this;
                 frmToL.ShowDialog();
+                frmToL.Dispose();
         	}
 
 
@@ -441,6 +443,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                 ToxSptl.frmAlmDisp frmAlmdisp = new ToxSptl.frmAlmDisp();
                 frmAlmdisp.Owner = this;
                 frmAlmdisp.ShowDialog();
+                frmAlmdisp.Dispose();
         	}
 
 
@@ -453,6 +456,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                 	ToxSptl.frmEtherPal frmSEPal = new ToxSptl.frmEtherPal();
                 	frmSEPal.Owner = this;
                 	frmSEPal.ShowDialog();
+                	frmSEPal.Dispose();
         	}
 
         	/// <summary>

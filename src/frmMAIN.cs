@@ -619,25 +619,25 @@ namespace WindowsFormsApplication1
 			DateTime now = DateTime.Now;
 			string result = "";
 			Encoding encoding = Encoding.GetEncoding("Shift_JIS");
-			// Opening with append set to false creates or empties the file before any of the
-			// checks below run.
-			StreamWriter streamWriter = new StreamWriter(fln, false, encoding);
+			// Opened with append set to false only after the checks below pass, so a refused file
+			// keeps its contents.
+			StreamWriter streamWriter = null;
 			string lpFileName = "lang\\mldFile.ini";
 			StringBuilder stringBuilder = new StringBuilder(1024);
 			StringBuilder stringBuilder2 = new StringBuilder(1024);
 			try
 			{
-				FileAttributes attributes = File.GetAttributes(fln);
+				FileAttributes attributes = File.Exists(fln) ? File.GetAttributes(fln) : FileAttributes.Normal;
 				string text = VBStrings.Right(fln, 15);
 				if (fln != "")
 				{
-					if (Directory.Exists(fln) && ((File.Exists(fln) && (attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly) || text == "InitialFile.csv"))
+					if (File.Exists(fln) && ((File.Exists(fln) && (attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly) || text == "InitialFile.csv"))
 					{
 						frmMAIN.GetPrivateProfileString("lang", "notfile", "null", stringBuilder, Convert.ToUInt32(stringBuilder.Capacity), lpFileName);
 						MessageBox.Show(stringBuilder.ToString().Replace("\\r\\n", "\r\n"), "TOLINE-XM TBM", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-						streamWriter.Close();
 						return result;
 					}
+					streamWriter = new StreamWriter(fln, false, encoding);
 					frmMAIN.GetPrivateProfileString("lang", "setteifile", "null", stringBuilder, Convert.ToUInt32(stringBuilder.Capacity), lpFileName);
 					// The header line carries the current time and the FileText contents. The
 					// writer is then closed and reopened in append mode for the value lines.
@@ -743,7 +743,7 @@ namespace WindowsFormsApplication1
 				frmMAIN.GetPrivateProfileString("lang", "hason", "null", stringBuilder, Convert.ToUInt32(stringBuilder.Capacity), lpFileName);
 				frmMAIN.GetPrivateProfileString("lang", "suport", "null", stringBuilder2, Convert.ToUInt32(stringBuilder2.Capacity), lpFileName);
 				MessageBox.Show(stringBuilder.ToString(), stringBuilder2.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				streamWriter.Close();
+				if (streamWriter != null) streamWriter.Close();
 			}
 			return result;
 		}

@@ -22,9 +22,14 @@ namespace System.Management
                 objects.Add(new ManagementObject("Communications Port (" + SerialPort.UnitPort + ")"));
             return new ManagementObjectCollection(objects);
         }
+
+        // Nothing is held outside this object.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> objects;
 
@@ -36,6 +41,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return objects.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 

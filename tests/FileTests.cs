@@ -62,6 +62,19 @@ public class FileTests : Ui
         Assert.Empty(Boxes);
     }
 
+    [Fact]
+    public void SaveLeavesTheInitialFileAsItWasAndReportsAFileItCannotWrite()
+    {
+        Assert.True(Drained());
+        string initial = Path.Combine(Dir, "InitialFile.csv");
+        File.WriteAllText(initial, "kept");
+        Assert.Equal("", Main.SavePref(initial));
+        Assert.Equal("This file cannot be overwritten.\r\nChoose another file name.", Boxes.Single());
+        Assert.Equal("kept", File.ReadAllText(initial));
+        Assert.Equal("", Main.SavePref(Path.Combine(Dir, "missing", "saved.csv")));
+        Assert.Equal("The file is damaged or could not be read or written.", Boxes.Last());
+    }
+
     /// <summary>Gives every saved field its own value and saves them; returns the file.</summary>
     private string SaveDistinctValues(string name)
     {
@@ -116,6 +129,8 @@ public class FileTests : Ui
 
         Assert.Equal("", Main.LoadPref(Path.Combine(Dir, "short.csv")));
         Assert.Equal("The file is damaged or could not be read or written.", Boxes.Last());
+        Assert.Equal("", Main.LoadPref(Path.Combine(Dir, "missing.csv")));
+        Assert.Equal(2, Boxes.Count(b => b.StartsWith("The file is damaged")));
 
         frmMAIN.EthIPport = 0;
         Assert.Equal("Round trip", Main.LoadPref(Path.Combine(Dir, "older.csv")));

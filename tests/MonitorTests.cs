@@ -105,7 +105,7 @@ public class MonitorTests : Ui
         var ch = Get<TextBox>("ChText");
         ch.Text = "31";
         Assert.Equal(new object[] { "29", 29, 29, "ch32" }, new object[] { ch.Text, scroll.Value, frmMAIN.ToLnDSPno, Text("lblch4") });
-        foreach (string bad in new[] { "0", "", "x", "40" })
+        foreach (string bad in new[] { "0", "", "x", "40", "-3" })
         {
             ch.Text = "5";
             ch.Text = bad;

@@ -38,6 +38,9 @@ public class PortAlarmTests : Ui
         Assert.Equal("Enter a number (digits 0 to 9 only).", Boxes.Last());
         Assert.Equal("1,COM port number", File.ReadAllText("ComPort.csv"));
         Assert.Equal(1, frmMAIN.ComPortNum);
+
+        Main.SaveCom(Path.Combine(Path.GetTempPath(), "toxsptl-missing", "ComPort.csv"));
+        Assert.Equal("The port file could not be read or written.", Boxes.Last());
     }
 
     [Fact]

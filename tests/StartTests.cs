@@ -81,3 +81,23 @@ public class StartWithMissingPortTests : Ui
         Assert.Equal("1,COM port number", System.IO.File.ReadAllText("ComPort.csv"));
     }
 }
+
+public class StartWithoutPortFileTests : Ui
+{
+    public StartWithoutPortFileTests() : base(null) { }
+
+    protected override void Dialog(Form f)
+    {
+        In<TextBox>(f, "PortTxt").Text = "1";
+        Press(f, "OKBtn");
+    }
+
+    [Fact]
+    public void FirstStartWithoutAPortFileSaysSoThenAsksForThePortAndSavesIt()
+    {
+        Assert.True(Until(() => Text("LblUaTRX") == "Waiting"));
+        Assert.Equal("The port file could not be read or written.", Boxes.First());
+        Assert.Equal("ToxSptl.dlgPref", Dialogs.Single());
+        Assert.Equal("1,COM port number", System.IO.File.ReadAllText("ComPort.csv"));
+    }
+}

@@ -41,7 +41,8 @@ public abstract class Ui : IDisposable
         typeof(frmMAIN).TypeInitializer.Invoke(null, null);
         StandInUnit.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UnitImage.txt"));
         StandInUnit.Silent = false;
-        File.WriteAllText("ComPort.csv", portFile);
+        if (portFile == null) File.Delete("ComPort.csv");
+        else File.WriteAllText("ComPort.csv", portFile);
         closer.Tick += Answer;
         closer.Start();
         Main = new frmMAIN();
