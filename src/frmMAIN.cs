@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace WindowsFormsApplication1
 {
-	public partial class frmMAIN : global::System.Windows.Forms.Form
+	public partial class frmMAIN : Form
 	{
 		/// <summary>
 		/// Runs one step of the serial exchange. It either sends the head of the UaTXrq queue or
@@ -21,10 +21,9 @@ namespace WindowsFormsApplication1
 			StringBuilder stringBuilder = new StringBuilder(1024);
 			if (frmMAIN.UaTRXFlg != 0)
 			{
-				int uaPRTmd = frmMAIN.UaPRTmd;
 				// UaPRTmd 1 means a frame has been sent and the code is waiting for its reply.
 				// RcvStep 2 means a complete reply is in UaRXbuf.
-				if (uaPRTmd == 1)
+				if (frmMAIN.UaPRTmd == 1)
 				{
 					if (frmMAIN.RcvStep == 2)
 					{
@@ -145,10 +144,9 @@ namespace WindowsFormsApplication1
 		{
 			string lpFileName = "lang\\mldCom.ini";
 			StringBuilder stringBuilder = new StringBuilder(1024);
-			int num = frmMAIN.SlbATCmod;
-			if (num != 2)
+			if (frmMAIN.SlbATCmod != 2)
 			{
-				if (num == 3)
+				if (frmMAIN.SlbATCmod == 3)
 				{
 					if (frmMAIN.TolRes == 0 && frmMAIN.UaTXrq[0] == 0)
 					{
@@ -298,21 +296,20 @@ namespace WindowsFormsApplication1
 		private string WdHextoASC(int dd, int mj)
 		{
 			string result = "";
-			string text = dd.ToString("X");
-			int num = text.Length;
-			result = "";
-			if (num >= mj)
+			string hex = dd.ToString("X");
+			int len = hex.Length;
+			if (len >= mj)
 			{
-				num = mj;
+				len = mj;
 			}
 			else
 			{
-				for (int num2 = 1; num2 <= mj - num; num2++)
+				for (int i = 1; i <= mj - len; i++)
 				{
 					result += "0";
 				}
 			}
-			result += VBStrings.Right(text, num);
+			result += VBStrings.Right(hex, len);
 			return result;
 		}
 
@@ -322,20 +319,18 @@ namespace WindowsFormsApplication1
 		/// </summary>
 		private string UaSumCHK(ref string ual)
 		{
-			int num = ual.Length;
-			int obj = 0;
-			for (int num2 = 1; num2 <= num; num2++)
+			int sum = 0;
+			for (int i = 1; i <= ual.Length; i++)
 			{
-				string expression = VBStrings.Mid(ual, num2, 1);
-				obj += expression[0];
+				sum += VBStrings.Mid(ual, i, 1)[0];
 			}
-			while (obj >= 256)
+			while (sum >= 256)
 			{
-				obj -= 256;
+				sum -= 256;
 			}
-			int num4 = obj / 16;
-			int num5 = obj - num4 * 16;
-			ual = ual + num4.ToString("X") + num5.ToString("X");
+			int high = sum / 16;
+			int low = sum - high * 16;
+			ual = ual + high.ToString("X") + low.ToString("X");
 			return ual;
 		}
 
@@ -376,24 +371,20 @@ namespace WindowsFormsApplication1
 			}
 			// The checksum sits in the two characters at 1-based positions UaLeng-2 and UaLeng-1.
 			// The sum covers positions 1 to UaLeng-3, so the final character is left out of both.
-			int obj = (int)this.hxdchk(VBStrings.Mid(frmMAIN.UaRXbuf, this.UaLeng - 2, 1));
-			int obj2 = (int)this.hxdchk(VBStrings.Mid(frmMAIN.UaRXbuf, this.UaLeng - 1, 1));
-			obj = obj * 16;
-			obj = obj + obj2;
-			int obj3 = 0;
-			for (int num = 1; num <= this.UaLeng - 3; num++)
+			int high = (int)this.hxdchk(VBStrings.Mid(frmMAIN.UaRXbuf, this.UaLeng - 2, 1));
+			int low = (int)this.hxdchk(VBStrings.Mid(frmMAIN.UaRXbuf, this.UaLeng - 1, 1));
+			int received = high * 16 + low;
+			int sum = 0;
+			for (int i = 1; i <= this.UaLeng - 3; i++)
 			{
-				string expression = VBStrings.Mid(frmMAIN.UaRXbuf, num, 1);
-				obj3 += expression[0];
+				sum += VBStrings.Mid(frmMAIN.UaRXbuf, i, 1)[0];
 			}
-			while (obj3 >= 256)
+			while (sum >= 256)
 			{
-				obj3 -= 256;
+				sum -= 256;
 			}
-			// A nonzero difference means a checksum mismatch, and the frame is rejected before any
-			// field is stored.
-			obj2 = obj - obj3;
-			if (obj2 != 0)
+			// A checksum mismatch rejects the frame before any field is stored.
+			if (received != sum)
 			{
 				return false;
 			}
@@ -406,13 +397,13 @@ namespace WindowsFormsApplication1
 					{
 						return false;
 					}
-					for (int num3 = 0; num3 < 224; num3++)
+					for (int i = 0; i < 224; i++)
 					{
 						// Each 4-character word is stored low byte first. The pair at offset +2
 						// goes to the even index and the pair at +0 to the odd index. For example,
 						// "1A2B" gives 0x2B, then 0x1A.
-						frmMAIN.ToLDtTxBf[num3 * 2] = (int)this.ASC2toHex(num3 * 4 + 2 + 2);
-						frmMAIN.ToLDtTxBf[num3 * 2 + 1] = (int)this.ASC2toHex(num3 * 4 + 2);
+						frmMAIN.ToLDtTxBf[i * 2] = (int)this.ASC2toHex(i * 4 + 2 + 2);
+						frmMAIN.ToLDtTxBf[i * 2 + 1] = (int)this.ASC2toHex(i * 4 + 2);
 					}
 					frmMAIN.SlbDataCHg = 1;
 					break;
@@ -440,10 +431,10 @@ namespace WindowsFormsApplication1
 					frmMAIN.TolAbnrmHis[2] = (int)this.ASC4toWdHex(22);
 					frmMAIN.TolAbnrmHis[3] = (int)this.ASC4toWdHex(26);
 					frmMAIN.TolAbnrmHis[4] = (int)this.ASC4toWdHex(30);
-					for (int num3 = 0; num3 < 16; num3++)
+					for (int i = 0; i < 16; i++)
 					{
-						frmMAIN.SlbStatus[num3 * 2] = (int)this.ASC2toHex(num3 * 4 + 2 + 34);
-						frmMAIN.SlbStatus[num3 * 2 + 1] = (int)this.ASC2toHex(num3 * 4 + 34);
+						frmMAIN.SlbStatus[i * 2] = (int)this.ASC2toHex(i * 4 + 2 + 34);
+						frmMAIN.SlbStatus[i * 2 + 1] = (int)this.ASC2toHex(i * 4 + 34);
 					}
 					frmMAIN.SlbDataCHg = 1;
 					break;
@@ -452,10 +443,10 @@ namespace WindowsFormsApplication1
 					{
 						return false;
 					}
-					for (int num3 = 0; num3 < 224; num3++)
+					for (int i = 0; i < 224; i++)
 					{
-						frmMAIN.ToLDtRxBf[num3 * 2] = (int)this.ASC2toHex(num3 * 4 + 2 + 2);
-						frmMAIN.ToLDtRxBf[num3 * 2 + 1] = (int)this.ASC2toHex(num3 * 4 + 2);
+						frmMAIN.ToLDtRxBf[i * 2] = (int)this.ASC2toHex(i * 4 + 2 + 2);
+						frmMAIN.ToLDtRxBf[i * 2 + 1] = (int)this.ASC2toHex(i * 4 + 2);
 					}
 					frmMAIN.SlbDataCHg = 1;
 					break;
@@ -628,10 +619,10 @@ namespace WindowsFormsApplication1
 			try
 			{
 				FileAttributes attributes = File.Exists(fln) ? File.GetAttributes(fln) : FileAttributes.Normal;
-				string text = VBStrings.Right(fln, 15);
+				string tail = VBStrings.Right(fln, 15);
 				if (fln != "")
 				{
-					if (File.Exists(fln) && ((File.Exists(fln) && (attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly) || text == "InitialFile.csv"))
+					if (File.Exists(fln) && ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly || tail == "InitialFile.csv"))
 					{
 						frmMAIN.GetPrivateProfileString("lang", "notfile", "null", stringBuilder, Convert.ToUInt32(stringBuilder.Capacity), lpFileName);
 						MessageBox.Show(stringBuilder.ToString().Replace("\\r\\n", "\r\n"), "TOLINE-XM TBM", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
