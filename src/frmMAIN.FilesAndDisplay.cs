@@ -29,17 +29,17 @@ namespace WindowsFormsApplication1
 			string Buf;
 			string FileNames;
 			string returnValue = "";
-            var dd1 = Encoding.GetEncoding(932); // エンコード設定
+            var encoding = Encoding.GetEncoding(932); // エンコード設定
 
 			// The reader is opened inside the try, so a missing or unreadable file reaches the
 			// message box below. It decodes with code page 932, as SavePref writes.
 			StreamReader SR = null;
 			try
 			{
-				SR = new StreamReader(fln, dd1);
+				SR = new StreamReader(fln, encoding);
 				// GetAttributes throws for a missing path, and the catch then shows the "hason"
 				// message.
-				FileAttributes dd = File.GetAttributes(fln);
+				File.GetAttributes(fln);
 				FileNames = "";
                 PosX = 1000; // 点灯・消灯の場所
 				PosY = 1000;
@@ -50,8 +50,7 @@ namespace WindowsFormsApplication1
 					Buf = SR.ReadLine();
 					// Only field 0 of each line is used below. Field 1 of the first line is the
 					// returned file name, and field 2 must begin with the six characters "XM TBM".
-					object[] tempRefParam = Buf.Split(',');
-					First_Line = tempRefParam;
+					First_Line = Buf.Split(',');
 					FileNames = (string)First_Line[1]; // XM TBMファイル名
 					// カレントの対象がXM-TBMファイルかチェック
 					if (VBStrings.Mid((string)First_Line[2], 1, 6) != "XM TBM")
@@ -68,71 +67,58 @@ namespace WindowsFormsApplication1
 					Buf = SR.ReadLine(); // ２行目飛ばす
 					
                     Buf = SR.ReadLine();
-					object[] tempRefParam2 = Buf.Split(',');
-					First_Line = tempRefParam2;
+					First_Line = Buf.Split(',');
 					// A missing line makes Buf null and a non-numeric field makes int.Parse throw.
 					// Either one goes to the outer catch, which leaves earlier fields already
 					// assigned.
 					BCDataLength = int.Parse((string)First_Line[0]); // ①バックチェック長
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam3 = Buf.Split(',');
-					First_Line = tempRefParam3;
+					First_Line = Buf.Split(',');
 					SendDataLength = int.Parse((string)First_Line[0]); // ②モードチェンジ送信バイト数
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam4 = Buf.Split(',');
-					First_Line = tempRefParam4;
+					First_Line = Buf.Split(',');
 					RcvDataLength = int.Parse((string)First_Line[0]); // ③モードチェンジ受信バイト数
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam5 = Buf.Split(',');
-					First_Line = tempRefParam5;
+					First_Line = Buf.Split(',');
 					EndADDVr = int.Parse((string)First_Line[0]); // ④終端ID
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam6 = Buf.Split(',');
-					First_Line = tempRefParam6;
+					First_Line = Buf.Split(',');
 					ToltypeVr = int.Parse((string)First_Line[0]); // ⑤LH-BB種類指定
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam7 = Buf.Split(',');
-					First_Line = tempRefParam7;
+					First_Line = Buf.Split(',');
 					LineEstVr = int.Parse((string)First_Line[0]); // ⑥回線接続台数
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam8 = Buf.Split(',');
-					First_Line = tempRefParam8;
+					First_Line = Buf.Split(',');
 					SlaveErrRetry = int.Parse((string)First_Line[0]); // ⑦処理間隔通信断リトライ回数（回）
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam9 = Buf.Split(',');
-					First_Line = tempRefParam9;
+					First_Line = Buf.Split(',');
 					SlaveErrTime = int.Parse((string)First_Line[0]); // ⑧処理間隔通信断リトライ時間（ｍｓ）
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam10 = Buf.Split(',');
-					First_Line = tempRefParam10;
+					First_Line = Buf.Split(',');
 					TolRes = int.Parse((string)First_Line[0]); // ⑨リセットの扱い
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam11 = Buf.Split(',');
-					First_Line = tempRefParam11;
+					First_Line = Buf.Split(',');
 					ErrBCDataClr = int.Parse((string)First_Line[0]); // ⑩LH-BBオフライン時の表示
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam12 = Buf.Split(',');
-					First_Line = tempRefParam12;
+					First_Line = Buf.Split(',');
 					ErrSendDataClr = int.Parse((string)First_Line[0]); // ⑪轄データ以外
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam13 = Buf.Split(',');
-					First_Line = tempRefParam13;
+					First_Line = Buf.Split(',');
 					ErrRcvDataClr = int.Parse((string)First_Line[0]); // ⑫物理データ異常
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam14 = Buf.Split(',');
-					First_Line = tempRefParam14;
+					First_Line = Buf.Split(',');
 					EthProtSel = int.Parse((string)First_Line[0]); // ⑬通信プロトコルの選択
 
                     // XMSoftVCheck runs after the protocol selection is read, so the check can
@@ -144,123 +130,99 @@ namespace WindowsFormsApplication1
 					}
 
 					Buf = SR.ReadLine();
-					object[] tempRefParam15 = Buf.Split(',');
-					First_Line = tempRefParam15;
+					First_Line = Buf.Split(',');
 					EthTxItv = int.Parse((string)First_Line[0]); // ⑭送信間隔
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam16 = Buf.Split(',');
-					First_Line = tempRefParam16;
+					First_Line = Buf.Split(',');
 					EthTmout = int.Parse((string)First_Line[0]); // ⑮応答待ち時間
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam17 = Buf.Split(',');
-					First_Line = tempRefParam17;
+					First_Line = Buf.Split(',');
 					PLCdv1[0] = int.Parse((string)First_Line[0]); // ⑯Dataᴥ上位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam18 = Buf.Split(',');
-					First_Line = tempRefParam18;
+					First_Line = Buf.Split(',');
 					PLCdv1[1] = int.Parse((string)First_Line[0]); // ⑯Dataᴥ下位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam19 = Buf.Split(',');
-					First_Line = tempRefParam19;
+					First_Line = Buf.Split(',');
 					PLCdv2[0] = int.Parse((string)First_Line[0]); // ⑰Dataᴤ上位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam20 = Buf.Split(',');
-					First_Line = tempRefParam20;
+					First_Line = Buf.Split(',');
 					PLCdv2[1] = int.Parse((string)First_Line[0]); // ⑰Dataᴤ下位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam21 = Buf.Split(',');
-					First_Line = tempRefParam21;
+					First_Line = Buf.Split(',');
 					PLCdv3[0] = int.Parse((string)First_Line[0]); // ⑱Dataᴦ上位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam22 = Buf.Split(',');
-					First_Line = tempRefParam22;
+					First_Line = Buf.Split(',');
 					PLCdv3[1] = int.Parse((string)First_Line[0]); // ⑱Dataᴦ下位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam23 = Buf.Split(',');
-					First_Line = tempRefParam23;
+					First_Line = Buf.Split(',');
 					PLCdv4[0] = int.Parse((string)First_Line[0]); // ⑲Dataᴧ上位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam24 = Buf.Split(',');
-					First_Line = tempRefParam24;
+					First_Line = Buf.Split(',');
 					PLCdv4[1] = int.Parse((string)First_Line[0]); // ⑲Dataᴧ下位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam25 = Buf.Split(',');
-					First_Line = tempRefParam25;
+					First_Line = Buf.Split(',');
 					PLCdv5[0] = int.Parse((string)First_Line[0]); // ⑳Dataᴨ上位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam26 = Buf.Split(',');
-					First_Line = tempRefParam26;
+					First_Line = Buf.Split(',');
 					PLCdv5[1] = int.Parse((string)First_Line[0]); // ⑳Dataᴨ下位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam27 = Buf.Split(',');
-					First_Line = tempRefParam27;
+					First_Line = Buf.Split(',');
 					PLCdv6[0] = int.Parse((string)First_Line[0]); // ㉑Dataᴩ上位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam28 = Buf.Split(',');
-					First_Line = tempRefParam28;
+					First_Line = Buf.Split(',');
 					PLCdv6[1] = int.Parse((string)First_Line[0]); // ㉑Dataᴩ下位
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam29 = Buf.Split(',');
-					First_Line = tempRefParam29;
+					First_Line = Buf.Split(',');
 					PLCCOmArFl = int.Parse((string)First_Line[0]); // ㉒機器構成モデル
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam30 = Buf.Split(',');
-					First_Line = tempRefParam30;
+					First_Line = Buf.Split(',');
 					EthIPadd[0] = int.Parse((string)First_Line[0]); // ㉓TolのIP1
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam31 = Buf.Split(',');
-					First_Line = tempRefParam31;
+					First_Line = Buf.Split(',');
 					EthIPadd[1] = int.Parse((string)First_Line[0]); // ㉓TolのIP2
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam32 = Buf.Split(',');
-					First_Line = tempRefParam32;
+					First_Line = Buf.Split(',');
 					EthSbNtMsk[0] = int.Parse((string)First_Line[0]); // ㉔サブネットマスク1
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam33 = Buf.Split(',');
-					First_Line = tempRefParam33;
+					First_Line = Buf.Split(',');
 					EthSbNtMsk[1] = int.Parse((string)First_Line[0]); // ㉔サブネットマスク2
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam34 = Buf.Split(',');
-					First_Line = tempRefParam34;
+					First_Line = Buf.Split(',');
 					EthIPport = int.Parse((string)First_Line[0]); // ㉕TolのIP PORT
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam35 = Buf.Split(',');
-					First_Line = tempRefParam35;
+					First_Line = Buf.Split(',');
 					EthIPaddPLC[0] = int.Parse((string)First_Line[0]); // ㉕相手機器のIP1
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam36 = Buf.Split(',');
-					First_Line = tempRefParam36;
+					First_Line = Buf.Split(',');
 					EthIPaddPLC[1] = int.Parse((string)First_Line[0]); // ㉕相手機器のIP2
 
                     Buf = SR.ReadLine();
-					object[] tempRefParam37 = Buf.Split(',');
-					First_Line = tempRefParam37;
+					First_Line = Buf.Split(',');
 					EthIPportPLC = int.Parse((string)First_Line[0]); // ㉖相手機器のIP PORT
 					
 					Buf = SR.ReadLine();
-					object[] tempRefParam38 = Buf.Split(',');
-					First_Line = tempRefParam38;
+					First_Line = Buf.Split(',');
 					RetryNMBCo = int.Parse((string)First_Line[0]); // ㉗リトライ回数
 
                     // Files of the older layout end after the retry count. A null ReadLine here
@@ -269,18 +231,15 @@ namespace WindowsFormsApplication1
                     try // 古いバージョンは含まれない
 					{
 						Buf = SR.ReadLine();
-						object[] tempRefParam39 = Buf.Split(',');
-						First_Line = tempRefParam39;
+						First_Line = Buf.Split(',');
 						NodeNMB = int.Parse((string)First_Line[0]); // 局番号
 
                         Buf = SR.ReadLine();
-						object[] tempRefParam40 = Buf.Split(',');
-						First_Line = tempRefParam40;
+						First_Line = Buf.Split(',');
 						PC10md = int.Parse((string)First_Line[0]); // 弘Aモード
 
                         Buf = SR.ReadLine();
-						object[] tempRefParam41 = Buf.Split(',');
-						First_Line = tempRefParam41;
+						First_Line = Buf.Split(',');
 						PrgNo = int.Parse((string)First_Line[0]); // 轄プログラム番号
 					}
 					catch
@@ -348,33 +307,28 @@ namespace WindowsFormsApplication1
             string sLoadDir = "lang\\mldFile.ini";
             StringBuilder sSiteigaku = new StringBuilder(1024);
             StringBuilder sSuport = new StringBuilder(1024);
-            DateTime MyDateTime = DateTime.Now;
-           
-            var dd1 = Encoding.GetEncoding(932); // エンコード設定
+            var encoding = Encoding.GetEncoding(932); // エンコード設定
 
             StreamWriter SW = null;
 
             try
 			{
-				FileAttributes d = File.Exists(fln) ? File.GetAttributes(fln) : FileAttributes.Normal;
+				FileAttributes attributes = File.Exists(fln) ? File.GetAttributes(fln) : FileAttributes.Normal;
 				if (fln != "")
 				{
 					// An existing read-only file gets the message and is left as it is.
 					if (File.Exists(fln))
 					{
-						if (File.Exists(fln))
+						if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
 						{
-							if ((d & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
-							{
-								GetPrivateProfileString("lang", "yomitori", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
-								GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
-								MessageBox.Show(Convert.ToString(sSiteigaku).Replace(@"\r\n", "\r\n"), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-								//  終了
-								return;
-							}
+							GetPrivateProfileString("lang", "yomitori", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
+							GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
+							MessageBox.Show(Convert.ToString(sSiteigaku).Replace(@"\r\n", "\r\n"), Convert.ToString(sSuport), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							//  終了
+							return;
 						}
 					}
-					SW = new StreamWriter(fln, false, dd1); // 書き込み専用ファイルオープン
+					SW = new StreamWriter(fln, false, encoding); // 書き込み専用ファイルオープン
 					GetPrivateProfileString("lang", "suportcom", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
 					SW.Write(ComPortNum + Convert.ToString(sSiteigaku)); // PORT No
 				}
@@ -400,20 +354,17 @@ namespace WindowsFormsApplication1
             object[] First_Line = new object[4];
             string Buf;
 
-            var dd1 = Encoding.GetEncoding(932); // エンコード設定
-
             // Opened inside the try, so a missing file also ends at the message below.
             StreamReader SR = null;
 			
             try
 			{
 				SR = new StreamReader(fln);
-				FileAttributes d = File.GetAttributes(fln);
+				File.GetAttributes(fln);
 				if (fln != "")
 				{ // 選択されていたら
 					Buf = SR.ReadLine();
-					object[] tempRefParam = Buf.Split(',');
-					First_Line = tempRefParam;
+					First_Line = Buf.Split(',');
 					ComPortNum = int.Parse((string)First_Line[0]); //  PORT No
 					SR.Close();
 					return;
@@ -495,16 +446,16 @@ namespace WindowsFormsApplication1
 			{ // TOLが使用しているポートでない&&ポートが開かれていない時
 				DlgPtext = "";
 				returnValue = 0;
-                string[] s = GetDevNames(); // DEVICEマネージャにある全ポート名を取得
+                string[] devNames = GetDevNames(); // DEVICEマネージャにある全ポート名を取得
 
-                if ((s != null))
+                if ((devNames != null))
                 {
-                    foreach (string console in s) // ポート名からポート番後を抜き出す
+                    foreach (string devName in devNames) // ポート名からポート番後を抜き出す
                     {
                         // The number is taken from the last three characters of the name. For
                         // "(COM3)", "M3)" gives "3", and for "(COM12)", "12)" gives "12". A
                         // three-digit port gives "23)" style text, and int.Parse then throws.
-                        cnTmp = VBStrings.Right(console, 3);
+                        cnTmp = VBStrings.Right(devName, 3);
 
                         if (VBStrings.Left(cnTmp, 1) == "M")
                         {
@@ -515,7 +466,7 @@ namespace WindowsFormsApplication1
                             cnTmp = VBStrings.Left(cnTmp, 2); // ポート番号を再抽出する
                         }
                         // Every device name is added to the list, matching or not.
-                        DlgPtext = DlgPtext + console + "\r\n\r\n";
+                        DlgPtext = DlgPtext + devName + "\r\n\r\n";
                         if (ComPortNum == int.Parse(cnTmp))
                         {
                             returnValue = 1; // DLGの中にあるポート番号のどれかと一致したら対象ポートあり
@@ -703,7 +654,7 @@ namespace WindowsFormsApplication1
         {
             int ByNTMp = 0; // データネット位置
             int BySendTMp = 0; // 送信データ開始位置
-			int i, j, k, l, B导Tmp;
+			int i, j, k, l, HalfRows;
 			// 文言
 			string iniDir = "lang\\frmMain.ini";
             StringBuilder Mottene = new StringBuilder(1024);
@@ -758,18 +709,18 @@ namespace WindowsFormsApplication1
 					// データを表示する場合
 					if (BCDataLength != 0)
 					{ // BCデータ確認
-						B导Tmp = BCDataLength / 2;
+						HalfRows = BCDataLength / 2;
 						LBLBRstr.Visible = true;
 						// The marker is centred on the block. For BCDataLength 4 the y value is
 						// 0x5C + 0x11 * 2 = 126, and for an odd length of 3 it is 0x64 + 0x11 =
 						// 117.
-						if ((BCDataLength & 0x1) == 0 && B导Tmp != 0)
+						if ((BCDataLength & 0x1) == 0 && HalfRows != 0)
 						{
-							LBLBRstr.Location = new Point(818, 0x5C + 0x11 * B导Tmp); // ＴＸ位置計算
+							LBLBRstr.Location = new Point(818, 0x5C + 0x11 * HalfRows); // ＴＸ位置計算
 						}
 						else
 						{
-							LBLBRstr.Location = new Point(818, 0x64 + 0x11 * B导Tmp); // ＴＸ位置計算
+							LBLBRstr.Location = new Point(818, 0x64 + 0x11 * HalfRows); // ＴＸ位置計算
 						}
                         for (l = 0; l < BCDataLength; l++)
 						{
@@ -794,7 +745,7 @@ namespace WindowsFormsApplication1
 					BySendTMp = ByNTMp + SendDataLength;
 
 					// ＴＸ色付と文言●位置
-					B导Tmp = SendDataLength / 2;
+					HalfRows = SendDataLength / 2;
 					LBLTXstr.Visible = true;
 
 					// ＴＸの文字の位置
@@ -802,13 +753,13 @@ namespace WindowsFormsApplication1
 					TXCptLBL.Location = new Point(818, j);
 
 					// ＴＸの●の位置
-					if ((SendDataLength & 0x1) == 0 && B导Tmp != 0)
+					if ((SendDataLength & 0x1) == 0 && HalfRows != 0)
 					{
-						LBLTXstr.Location = new Point(818, j - 8 + 0x11 * B导Tmp);
+						LBLTXstr.Location = new Point(818, j - 8 + 0x11 * HalfRows);
 					}
 					else
 					{
-						LBLTXstr.Location = new Point(818, j + 0x11 * B导Tmp);
+						LBLTXstr.Location = new Point(818, j + 0x11 * HalfRows);
 					}
 
 					for (l = ByNTMp; l < BySendTMp; l++)
@@ -831,7 +782,7 @@ namespace WindowsFormsApplication1
 					// ＲＸ色付と文言●位置
 					if (BySendTMp != 0)
 					{
-						B导Tmp = RcvDataLength / 2;
+						HalfRows = RcvDataLength / 2;
 						LBLRXstr.Visible = true;
 
 						j = 0x64 + 0x11 * BySendTMp;
@@ -840,13 +791,13 @@ namespace WindowsFormsApplication1
 						RXCptLBL.Location = new Point(818, j);
 
 						// ＲＸの●の位置
-						if ((RcvDataLength & 0x1) == 0 && B导Tmp != 0)
+						if ((RcvDataLength & 0x1) == 0 && HalfRows != 0)
 						{
-							LBLRXstr.Location = new Point(818, j - 8 + 0x11 * B导Tmp);
+							LBLRXstr.Location = new Point(818, j - 8 + 0x11 * HalfRows);
 						}
 						else
 						{
-							LBLRXstr.Location = new Point(818, j + 0x11 * B导Tmp);
+							LBLRXstr.Location = new Point(818, j + 0x11 * HalfRows);
 						}
 					}
 					else
@@ -910,20 +861,20 @@ namespace WindowsFormsApplication1
 						{
 							
 							GetPrivateProfileString("lang", "kuromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
-                            IObitDot[k, i - 0, j].Text = Convert.ToString(Mottene);
+                            IObitDot[k, i, j].Text = Convert.ToString(Mottene);
                         }
 						else
 						{
 							GetPrivateProfileString("lang", "siromaru", "null", Mottene, Convert.ToUInt32(Mottene.Capacity), iniDir);
-							IObitDot[k, i - 0, j].Text = Convert.ToString(Mottene); // ●
+							IObitDot[k, i, j].Text = Convert.ToString(Mottene); // ●
 						}
 						Bp = Bp << 1;
 					}
 				}
-				int oldByte = BySendTMp + BCDataLength;
+				int sendStart = BySendTMp + BCDataLength;
                 for (i = 0; i < SendDataLength; i++)
 				{
-					BUf = ToLDtTxBf[oldByte + i]; // 送信信号表示
+					BUf = ToLDtTxBf[sendStart + i]; // 送信信号表示
 					Bp = 1;
 					for (j = 0; j <= 7; j++)
 					{
