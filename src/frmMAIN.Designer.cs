@@ -1048,11 +1048,11 @@ namespace WindowsFormsApplication1
 			    GetPrivateProfileString("lang", "suporttool", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
 			    cmdToolPref.Text = Convert.ToString(SBkiridasi);
 			    GetPrivateProfileString("lang", "unityomidasi", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
-			    TolPalRdBtn.Text = Convert.ToString(SBkiridasi).Replace(@"\r\n", ((char)13).ToString() + ((char)10).ToString());
+			    TolPalRdBtn.Text = Convert.ToString(SBkiridasi).Replace(@"\r\n", "\r\n");
 			    GetPrivateProfileString("lang", "unitkakikomi", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
-			    Command1.Text = Convert.ToString(SBkiridasi).Replace(@"\r\n", ((char)13).ToString() + ((char)10).ToString());
+			    Command1.Text = Convert.ToString(SBkiridasi).Replace(@"\r\n", "\r\n");
 			    GetPrivateProfileString("lang", "ethertushin", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
-			    EthSecPBtn.Text = Convert.ToString(SBkiridasi).Replace(@"\r\n", ((char)13).ToString() + ((char)10).ToString());
+			    EthSecPBtn.Text = Convert.ToString(SBkiridasi).Replace(@"\r\n", "\r\n");
 			    GetPrivateProfileString("lang", "tazyusikyoku", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
 			    TolSlbPalBtn.Text = Convert.ToString(SBkiridasi);
 			    GetPrivateProfileString("lang", "monitor", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
@@ -1134,7 +1134,7 @@ namespace WindowsFormsApplication1
 			    GetPrivateProfileString("lang", "sikyokustatus", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
 			    label47.Text = Convert.ToString(SBkiridasi);
 			    GetPrivateProfileString("lang", "senyou", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
-			    label53.Text = Convert.ToString(SBkiridasi).Replace(@"\r\n", ((char)13).ToString() + ((char)10).ToString());
+			    label53.Text = Convert.ToString(SBkiridasi).Replace(@"\r\n", "\r\n");
 			    GetPrivateProfileString("lang", "setuzokudekinai", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
 			    label54.Text = Convert.ToString(SBkiridasi);
 			    GetPrivateProfileString("lang", "huitti", "null", SBkiridasi, Convert.ToUInt32(SBkiridasi.Capacity), ssFileName);
@@ -1290,23 +1290,23 @@ namespace WindowsFormsApplication1
         //数値の確認
         public bool IsDigitSt(String Value){
 			string ssFileName = @"lang\frmMain.ini";  //ファイル名
-			StringBuilder sbZyusin, sbSuporErr;
-			sbZyusin = new System.Text.StringBuilder(IPPORTNOMIN);
+			StringBuilder sbSuuzi, sbSuporErr;
+			sbSuuzi = new System.Text.StringBuilder(IPPORTNOMIN);
 			sbSuporErr = new System.Text.StringBuilder(IPPORTNOMIN);
 
-			GetPrivateProfileString("lang", "suuzi", "null", sbZyusin, Convert.ToUInt32(sbZyusin.Capacity), ssFileName);
+			GetPrivateProfileString("lang", "suuzi", "null", sbSuuzi, Convert.ToUInt32(sbSuuzi.Capacity), ssFileName);
 			GetPrivateProfileString("lang", "suporterror", "null", sbSuporErr, Convert.ToUInt32(sbSuporErr.Capacity), ssFileName);
 
 			if ( Value.Length == 0)
 			{
-				MessageBox.Show(Convert.ToString(sbZyusin), Convert.ToString(sbSuporErr), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(Convert.ToString(sbSuuzi), Convert.ToString(sbSuporErr), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return false;
 			}
 			for (int i = 0; i < Value.Length; i++)
 			{
 				if (!char.IsDigit(Value, i))
 				{
-					MessageBox.Show(Convert.ToString(sbZyusin), Convert.ToString(sbSuporErr), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(Convert.ToString(sbSuuzi), Convert.ToString(sbSuporErr), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
 				}
 			}

@@ -131,7 +131,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                                        EmDspBtn.Text = System.Convert.ToString(ltmp_buf).Replace("\\r\\n","\r\n");
                                        // OLE colors are 0x00BBGGRR; with all three channels 0xD2
                                        // the order does not matter and the result is a light gray.
-                                       EmDspBtn.BackColor = System.Drawing.ColorTranslator.FromOle((int)0xd2d2d2);
+                                       EmDspBtn.BackColor = System.Drawing.ColorTranslator.FromOle(0xd2d2d2);
                                        }
                                        else
                                            {
@@ -148,7 +148,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                            // through FromOle(IPADDMAX).
                            if ( ( TolAbnrmNow == 0 ) && ( TolUaRXErFl == 0 ) && ( System.Drawing.ColorTranslator.ToOle( EmDspBtn.BackColor ) == IPADDMAX ) )
                                {
-                               EmDspBtn.BackColor = System.Drawing.ColorTranslator.FromOle( (int)0xd2d2d2 );
+                               EmDspBtn.BackColor = System.Drawing.ColorTranslator.FromOle( 0xd2d2d2 );
                                }
 
                            }
@@ -159,7 +159,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                            if ( TolUatxTM >= 5 )
                                {
                                TolUatxTM = 0;
-                               TolUatxRQ = (byte) 1;
+                               TolUatxRQ = 1;
                                }// end if
                            }
                            // ***** UNIT SETTING SECTION ************
@@ -324,14 +324,14 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                 }
                 private void ChText_TextChanged(object sender, System.EventArgs e)
                 {
-                	string Text = ChText.Text;
+                	string text = ChText.Text;
                 
-                	if (Text != "")
+                	if (text != "")
                 	{
                 
                 		int li_Tmp;
                 		// Text that is not a whole number leaves the channel unchanged.
-                		if (!int.TryParse(Text, out li_Tmp)) return;
+                		if (!int.TryParse(text, out li_Tmp)) return;
                 		// Values from 30 to MaxKoNum are clamped to 29, so "35" becomes "29".
                 		// Writing "29" raises this handler again, which applies channel 29. When
                 		// that returns, this call goes on with 29 and applies it a second time.
@@ -474,7 +474,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                 	if (UntWtchk((ToLnPalChgFl & 1)) == false) return;
 
                 	// ファイル保存でチェックを入れる
-                	FileWBtn.BackColor = System.Drawing.ColorTranslator.FromOle((int) 0x3296fa);
+                	FileWBtn.BackColor = System.Drawing.ColorTranslator.FromOle(0x3296fa);
                 	// ファイルに保存するを付ける
                 	ToLnPalChgFl = (ToLnPalChgFl | 2);
 
@@ -506,7 +506,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
 
                 // Bit 0 is cleared before the confirmation, so it stays cleared even when the user
                 // cancels.
-                Command1.BackColor = System.Drawing.ColorTranslator.FromOle((int) 0xd2d2d2);
+                Command1.BackColor = System.Drawing.ColorTranslator.FromOle(0xd2d2d2);
 
                 //言語設定ファイル
                 GetPrivateProfileString("lang", "tazyuusettei", "null", ltmp_buf, System.Convert.ToUInt32(ltmp_buf.Capacity), lfilename);
@@ -642,7 +642,7 @@ IObitLBL568,IObitLBL569, IObitLBL570, IObitLBL571, IObitLBL572, IObitLBL573, IOb
                 {
                         // ファイル保存済み
                         ToLnPalChgFl &= ~2;
-                        FileWBtn.BackColor = System.Drawing.ColorTranslator.FromOle((int) 0xd2d2d2);
+                        FileWBtn.BackColor = System.Drawing.ColorTranslator.FromOle(0xd2d2d2);
                 }
         	}
 
