@@ -37,9 +37,6 @@ namespace WindowsFormsApplication1
 			try
 			{
 				SR = new StreamReader(fln, encoding);
-				// GetAttributes throws for a missing path, and the catch then shows the "hason"
-				// message.
-				File.GetAttributes(fln);
 				FileNames = "";
                 PosX = 1000; // 点灯・消灯の場所
 				PosY = 1000;
@@ -313,13 +310,12 @@ namespace WindowsFormsApplication1
 
             try
 			{
-				FileAttributes attributes = File.Exists(fln) ? File.GetAttributes(fln) : FileAttributes.Normal;
 				if (fln != "")
 				{
 					// An existing read-only file gets the message and is left as it is.
 					if (File.Exists(fln))
 					{
-						if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+						if ((File.GetAttributes(fln) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
 						{
 							GetPrivateProfileString("lang", "yomitori", "null", sSiteigaku, Convert.ToUInt32(sSiteigaku.Capacity), sLoadDir);
 							GetPrivateProfileString("lang", "suport", "null", sSuport, Convert.ToUInt32(sSuport.Capacity), sLoadDir);
@@ -360,7 +356,6 @@ namespace WindowsFormsApplication1
             try
 			{
 				SR = new StreamReader(fln);
-				File.GetAttributes(fln);
 				if (fln != "")
 				{ // 選択されていたら
 					Buf = SR.ReadLine();

@@ -618,11 +618,10 @@ namespace WindowsFormsApplication1
 			StringBuilder stringBuilder2 = new StringBuilder(1024);
 			try
 			{
-				FileAttributes attributes = File.Exists(fln) ? File.GetAttributes(fln) : FileAttributes.Normal;
 				string tail = VBStrings.Right(fln, 15);
 				if (fln != "")
 				{
-					if (File.Exists(fln) && ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly || tail == "InitialFile.csv"))
+					if (File.Exists(fln) && ((File.GetAttributes(fln) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly || tail == "InitialFile.csv"))
 					{
 						frmMAIN.GetPrivateProfileString("lang", "notfile", "null", stringBuilder, Convert.ToUInt32(stringBuilder.Capacity), lpFileName);
 						MessageBox.Show(stringBuilder.ToString().Replace("\\r\\n", "\r\n"), "TOLINE-XM TBM", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
