@@ -62,15 +62,21 @@ public class StartTests : Ui
     }
 }
 
-public class StartWithMissingPortTests : Ui
+/// <summary>Starts with the given port file and answers the port dialog with port 1.</summary>
+public abstract class StartChoosingPortOne : Ui
 {
-    public StartWithMissingPortTests() : base("2,COM port number") { }
+    protected StartChoosingPortOne(string portFile) : base(portFile) { }
 
     protected override void Dialog(Form f)
     {
         In<TextBox>(f, "PortTxt").Text = "1";
         Press(f, "OKBtn");
     }
+}
+
+public class StartWithMissingPortTests : StartChoosingPortOne
+{
+    public StartWithMissingPortTests() : base("2,COM port number") { }
 
     [Fact]
     public void StartWithAMissingPortAsksForThePortAndConnectsToTheChosenOne()
@@ -82,15 +88,9 @@ public class StartWithMissingPortTests : Ui
     }
 }
 
-public class StartWithoutPortFileTests : Ui
+public class StartWithoutPortFileTests : StartChoosingPortOne
 {
     public StartWithoutPortFileTests() : base(null) { }
-
-    protected override void Dialog(Form f)
-    {
-        In<TextBox>(f, "PortTxt").Text = "1";
-        Press(f, "OKBtn");
-    }
 
     [Fact]
     public void FirstStartWithoutAPortFileSaysSoThenAsksForThePortAndSavesIt()
